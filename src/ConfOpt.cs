@@ -23,8 +23,8 @@ namespace csSuido
         public static int suido_onsen = 3;
         public static string mCom="";
 
-        public static string workdir = @"C:\0csSuido4onsen";
-        public static string cnStr = @"Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + workdir + @"\data\csSuido4onsen.mdb;Jet OLEDB:Database Password=YOUR_DB_PASSWORD";
+        public static string workdir = @"C:/0csSuido4onsen";
+        public static string cnStr = @"Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + workdir + @"/data/csSuido4onsen.mdb;Jet OLEDB:Database Password=YOUR_DB_PASSWORD";
         public static int winfontsize = 12;
 
         public static string[] tnknItem = new string[0];
@@ -196,7 +196,7 @@ namespace csSuido
 	
         }
         public static void setOptions(){
-            if(System.IO.File.Exists(workdir+@"\data\jzip.mdb")){jzip = true;}else{jzip=false;}
+            if(System.IO.File.Exists(workdir+@"/data/jzip.mdb")){jzip = true;}else{jzip=false;}
             DbFunc.cmd.CommandText = "select * from Moptions where id=0";
             DbFunc.reader = DbFunc.cmd.ExecuteReader();
             while(DbFunc.reader.Read()){

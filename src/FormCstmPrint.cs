@@ -410,7 +410,7 @@ namespace csSuido
             DbFunc.adpt.Fill(dtbl);
 
             // CSVファイル(顧客番号.csv)
-            StreamWriter sw = new StreamWriter(ConfOpt.workdir + @"\csv\" + cstmid + ".csv", false, Encoding.Default);
+            StreamWriter sw = new StreamWriter(ConfOpt.workdir + @"/csv/" + cstmid + ".csv", false, Encoding.Default);
 
             sw.WriteLine(DateTime.Today.ToShortDateString() + " 作成");
 
@@ -472,7 +472,7 @@ namespace csSuido
 
 			}
 			sw.Close();
-			MessageBox.Show(ConfOpt.workdir + "\\csv\\" + cstmid + ".csv \nを作成しました");
+			MessageBox.Show(ConfOpt.workdir + "/csv/" + cstmid + ".csv \nを作成しました");
         }
     }
 }

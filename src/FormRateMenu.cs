@@ -151,7 +151,7 @@ namespace csSuido
         public static bool mkCSV(int rnknum, int kizami)
         {
             bool r = true;
-            var path = ConfOpt.workdir + "\\csv";
+            var path = ConfOpt.workdir + "/csv";
             if (!Directory.Exists(path))
                 Directory.CreateDirectory(path);
 

@@ -141,14 +141,14 @@ namespace csSuido
 
 		public static bool mkCSV(int rnknum,int kizami) {
 			bool rc = true;
-			string dirName=ConfOpt.workdir+@"\csv";
+			string dirName=ConfOpt.workdir+@"/csv";
 			if (!Directory.Exists(dirName)) {
 				Directory.CreateDirectory(dirName);
 			}
 			StreamWriter sw = null;
 			// The file name carries the rank as three digits, so rank 7 is written to 料金007.csv
 			// under the work folder's csv subfolder.
-			csvFile = dirName + @"\料金" + string.Format("{0:D3}",rnknum) + ".csv";
+			csvFile = dirName + @"/料金" + string.Format("{0:D3}",rnknum) + ".csv";
 			string rankname="簡易ガス";
 			// Rank 100 takes a fixed name instead of a CalcRate2.rankname entry, so that array is
 			// never indexed with 100.

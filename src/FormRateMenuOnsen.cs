@@ -156,7 +156,7 @@ namespace csSuido
 		public static bool mkCSV(int rnknum,int kizami)
 		{
 			bool bl=true;
-			string work=ConfOpt.workdir + @"\csv";
+			string work=ConfOpt.workdir + @"/csv";
 
 			if (!Directory.Exists(work)) {Directory.CreateDirectory(work);}  //パスが存在しない場合は、作成する
 
@@ -164,7 +164,7 @@ namespace csSuido
 			
 			// The file name comes from the row index, zero-padded to three digits. For example,
 			// row 7 gives 料金007.csv. The same index exports to the same file and overwrites it.
-			csvFile=work + @"\料金" + string.Format("{0:D3}",rnknum)+".csv";
+			csvFile=work + @"/料金" + string.Format("{0:D3}",rnknum)+".csv";
 
 			// rnknum is used as an index into CalcRateOnsen.rankname. It must be a valid position
 			// there, and that lookup happens before the try block, so a failure here is not

@@ -389,8 +389,7 @@ namespace csSuido
                 MessageBox.Show("転送先ドライブを指定してください");
                 return;
             }
-            DriveInfo dfs = new DriveInfo(this.zDrive);
-            if (dfs.IsReady == false) {
+            if (!Directory.Exists(this.zDrive + ":/")) {
                 MessageBox.Show("転送先ドライブの準備ができていません");
                 return;
             }
@@ -444,7 +443,7 @@ namespace csSuido
             // For LAN or BT the local dataToHandy folder is emptied first, so no files from an
             // earlier transfer go along with this one.
             if (this.byLAN) {
-                string[] files = Directory.GetFiles(ConfOpt.workdir + "\\dataToHandy");
+                string[] files = Directory.GetFiles(ConfOpt.workdir + "/dataToHandy");
                 string tmpFile;
                 foreach (string tmpStr in files) {
                     tmpFile = tmpStr;
@@ -705,7 +704,7 @@ namespace csSuido
             // work folder. Every path below is built as zDrive + handyDataDir.
             if (this.byLAN) {
                 this.zDrive = "";
-                this.handyDataDir = ConfOpt.workdir + "\\dataToHandy\\";
+                this.handyDataDir = ConfOpt.workdir + "/dataToHandy/";
             }
 
             // handyから回収したファイルをまずdataTmpディレクトリにコピー
@@ -716,7 +715,7 @@ namespace csSuido
                 string[] files = Directory.GetFiles(this.zDrive + this.handyDataDir);
                 foreach (string tmpFile in files) {
                     string file = Path.GetFileName(tmpFile);
-                    System.IO.File.Copy(this.zDrive + this.handyDataDir + file, ConfOpt.workdir + "\\handyDataTmp\\" + file, true);
+                    System.IO.File.Copy(this.zDrive + this.handyDataDir + file, ConfOpt.workdir + "/handyDataTmp/" + file, true);
                     if (allclear == "yes") {
                         System.IO.File.Delete(this.zDrive + this.handyDataDir + file);
                     }
@@ -782,13 +781,13 @@ namespace csSuido
             DbFunc.adpt.Fill(this.dtbl);
             // comment.utf is written only when set\comment_all exists. Its lines become "common"
             // entries and are followed by the per-customer comments keyed by the formatted id.
-            if (File.Exists(ConfOpt.workdir + "\\set\\comment_all")) {
+            if (File.Exists(ConfOpt.workdir + "/set/comment_all")) {
                 this.tmpFile = this.zDrive + this.handyDataDir + "comment.utf";
                 try {
                     uf = new StreamWriter(this.tmpFile, false, new System.Text.UTF8Encoding(false));
                     // comment_all is read with the system default encoding and written out as
                     // UTF-8.
-                    sr = new StreamReader(ConfOpt.workdir + "\\set\\comment_all", Encoding.Default);
+                    sr = new StreamReader(ConfOpt.workdir + "/set/comment_all", Encoding.Default);
                     while (!sr.EndOfStream) {
                         uf.WriteLine("common" + "\t " + "{0}", sr.ReadLine());
                     }

@@ -15,7 +15,7 @@ namespace csSuido
         /// </summary>
         public static float formFontSize = 9F;
         Mutex mut;
-        private string wfsfile = @"c:\0csSuido4onsen\set\fs1";
+        private string wfsfile = ConfOpt.workdir + @"/set/fs1";
 
         public static Margins mrgns;
         public static Margins hardMrgns;
@@ -51,63 +51,63 @@ namespace csSuido
             {
                 Directory.CreateDirectory(dir);
             }
-            dir = ConfOpt.workdir + @"\dataFromHandy";
+            dir = ConfOpt.workdir + @"/dataFromHandy";
             if (!Directory.Exists(dir))
             {
                 Directory.CreateDirectory(dir);
             }
-            dir = ConfOpt.workdir + @"\dataFromHandy\data";
+            dir = ConfOpt.workdir + @"/dataFromHandy/data";
             if (!Directory.Exists(dir))
             {
                 Directory.CreateDirectory(dir);
             }
-            dir = ConfOpt.workdir + @"\dataFromHandy\tenken";
+            dir = ConfOpt.workdir + @"/dataFromHandy/tenken";
             if (!Directory.Exists(dir))
             {
                 Directory.CreateDirectory(dir);
             }
-            dir = ConfOpt.workdir + @"\dataToHandy";
+            dir = ConfOpt.workdir + @"/dataToHandy";
             if (!Directory.Exists(dir))
             {
                 Directory.CreateDirectory(dir);
             }
-            dir = ConfOpt.workdir + @"\handyDataTmp";
+            dir = ConfOpt.workdir + @"/handyDataTmp";
             if (!Directory.Exists(dir))
             {
                 Directory.CreateDirectory(dir);
             }
-            dir = ConfOpt.workdir + @"\data";
+            dir = ConfOpt.workdir + @"/data";
             if (!Directory.Exists(dir))
             {
                 Directory.CreateDirectory(dir);
             }
-            dir = ConfOpt.workdir + @"\csv";
+            dir = ConfOpt.workdir + @"/csv";
             if (!Directory.Exists(dir))
             {
                 Directory.CreateDirectory(dir);
             }
-            dir = ConfOpt.workdir + @"\fd";
+            dir = ConfOpt.workdir + @"/fd";
             if (!Directory.Exists(dir))
             {
                 Directory.CreateDirectory(dir);
             }
-            dir = ConfOpt.workdir + @"\log";
+            dir = ConfOpt.workdir + @"/log";
             if (!Directory.Exists(dir))
             {
                 Directory.CreateDirectory(dir);
             }
-            dir = ConfOpt.workdir + @"\set";
+            dir = ConfOpt.workdir + @"/set";
             if (!Directory.Exists(dir))
             {
                 Directory.CreateDirectory(dir);
             }
-            dir = ConfOpt.workdir + @"\tmp";
+            dir = ConfOpt.workdir + @"/tmp";
             if (!Directory.Exists(dir))
             {
                 Directory.CreateDirectory(dir);
             }
             //初期のsampleデータベースをdataディレクトリに作成
-            string db = ConfOpt.workdir + @"\data\csSuido4onsen.mdb";
+            string db = ConfOpt.workdir + @"/data/csSuido4onsen.mdb";
             // A missing database is seeded from files in the current directory, so start-up
             // depends on the working directory holding sample4suido and jzip.mdb. An existing
             // database is never overwritten.
@@ -115,7 +115,7 @@ namespace csSuido
             {
                 File.Copy("sample4suido", db);
             }
-            db = ConfOpt.workdir + @"\data\jzip.mdb";
+            db = ConfOpt.workdir + @"/data/jzip.mdb";
             if (!File.Exists(db))
             {
                 File.Copy("jzip.mdb", db);
@@ -893,7 +893,7 @@ namespace csSuido
 
         private void 目次ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Help.ShowHelp(this, ConfOpt.workdir + @"\suido_help\index.html");
+            Help.ShowHelp(this, ConfOpt.workdir + @"/suido_help/index.html");
         }
 
         private void ライセンスキーの入力ToolStripMenuItem_Click(object sender, EventArgs e)
@@ -969,7 +969,7 @@ namespace csSuido
             form0.Dispose();
             // Once the LAN delete dialog closes, every local file received from the handheld under
             // dataFromHandy\data is removed, whatever the dialog's result.
-            string[] files = Directory.GetFiles(ConfOpt.workdir + @"\dataFromHandy\data");
+            string[] files = Directory.GetFiles(ConfOpt.workdir + @"/dataFromHandy/data");
             foreach (string file in files)
             {
                 File.Delete(file);

@@ -40,13 +40,13 @@ namespace csSuido
             if (MessageBox.Show("念のためバックアップを作成してから最適化してください。\n\n最適化しますか？",
                 "",
                 MessageBoxButtons.YesNo) == DialogResult.Yes) {
-                if (!System.IO.Directory.Exists(ConfOpt.workdir + @"\tmp")) {
-                    System.IO.Directory.CreateDirectory(ConfOpt.workdir + @"\tmp");
+                if (!System.IO.Directory.Exists(ConfOpt.workdir + @"/tmp")) {
+                    System.IO.Directory.CreateDirectory(ConfOpt.workdir + @"/tmp");
                 }
                 // CompactDatabase cannot write over an existing file, so a leftover copy stops the
                 // run before anything is touched.
-                if (System.IO.File.Exists(ConfOpt.workdir + @"\tmp\csSuido4onsen.mdb")) {
-                    MessageBox.Show(ConfOpt.workdir + @"\tmp\csSuido4onsen.mdb が存在します。" + "\n\n削除してから最適化を行ってください。");
+                if (System.IO.File.Exists(ConfOpt.workdir + @"/tmp/csSuido4onsen.mdb")) {
+                    MessageBox.Show(ConfOpt.workdir + @"/tmp/csSuido4onsen.mdb が存在します。" + "\n\n削除してから最適化を行ってください。");
                     return;
                 }
 
@@ -55,7 +55,7 @@ namespace csSuido
                     JRO.JetEngineClass jet = new JRO.JetEngineClass();
                     string cn1 = ConfOpt.cnStr;
                     string cn2 = "Provider=Microsoft.Jet.OLEDB.4.0;"
-                        + "Data Source=" + ConfOpt.workdir + @"\tmp\csSuido4onsen.mdb;"
+                        + "Data Source=" + ConfOpt.workdir + @"/tmp/csSuido4onsen.mdb;"
                         + "Mode=Share Exclusive;";
                     jet.CompactDatabase(cn1, cn2);
                     
@@ -70,9 +70,9 @@ namespace csSuido
                     
                     // The live data file is overwritten only after compaction and the password
                     // step succeed. Any exception before this point leaves it unchanged.
-                    System.IO.File.Copy(ConfOpt.workdir + @"\tmp\csSuido4onsen.mdb",
-                        ConfOpt.workdir + @"\data\csSuido4onsen.mdb", true);
-                    System.IO.File.Delete(ConfOpt.workdir + @"\tmp\csSuido4onsen.mdb");
+                    System.IO.File.Copy(ConfOpt.workdir + @"/tmp/csSuido4onsen.mdb",
+                        ConfOpt.workdir + @"/data/csSuido4onsen.mdb", true);
+                    System.IO.File.Delete(ConfOpt.workdir + @"/tmp/csSuido4onsen.mdb");
                     MessageBox.Show("最適化しました。" + "\n\n一度、 終了してください。");
                 } catch (System.Exception e) {
                     MessageBox.Show("エラー: " + e.Message);

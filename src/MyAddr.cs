@@ -5,7 +5,7 @@ namespace csSuido
 {
     class MyAddr
     {
-        private static string cnStr4addr = @"Provider=Microsoft.Jet.OLEDB.4.0;Data Source=c:\0csSuido4onsen\data\jzip.mdb;";
+        private static string cnStr4addr = @"Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + ConfOpt.workdir + @"/data/jzip.mdb;";
         private static OleDbConnection cn4addr;
         private static OleDbCommand cmd;
         private static OleDbDataReader reader;
