@@ -102,7 +102,7 @@ namespace csSuido {
             dgvReset();
         }
 
-        private void readCstmData() {
+        internal void readCstmData() {
             // The customer number is the text before the first colon of the combo entry, and must
             // appear in ConfOpt.cstmNums.
             String[] arrCitem = comboBox1.Text.Split(':');
@@ -361,7 +361,7 @@ namespace csSuido {
             tBxNyukinPlan.Text = nyukinPlan.ToString();
         }
 
-        private void btnUpdateCstmData_Click(object sender, EventArgs e) {
+        internal void btnUpdateCstmData_Click(object sender, EventArgs e) {
             if (!readflag) { return; }
             // Recalculating first makes the saved balance match the current text boxes, even if
             // the calculate button was never pressed.

@@ -1,15 +1,60 @@
+using System;
+using System.Data;
 using System.Windows.Forms;
 
 namespace csSuido
 {
-    /// <summary>
-    /// 一括入金処理（振替客）（この画面はまだ空です）
-    /// </summary>
-    public class FormNyukinKoza : Form
+    //##########################################################################################
+    // 一括入金処理（振替客）: 入金予定額のある振替客すべてに、入金予定額を指定日の振替として記録する
+    //##########################################################################################
+
+    public partial class FormNyukinKoza : Form
     {
         public FormNyukinKoza()
         {
-            Text = "一括入金処理（振替客）";
+            InitializeComponent();
+        }
+
+        private void buttonClose_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
+        private void btnExec_Click(object sender, EventArgs e)
+        {
+            labelResult.Text = nyukinAll(true, dateTimePicker1.Value);
+        }
+
+        /// <summary>
+        /// 振替客（koza>0）または集金客（koza=0）で最新行の nyukin_plan が 0 より大きい顧客に、
+        /// nyukin_plan を date の入金として個別入金処理（FormNyukinEach）の手順で記録する。
+        /// </summary>
+        internal static string nyukinAll(bool koza, DateTime date)
+        {
+            DbFunc.createAdapter("select d.cstmid,d.nyukin_plan from data d, cstminfo c "
+                + " where d.lastflag=1 and d.nyukin_plan>0 and c.cstmid=d.cstmid and c.cstmid>0 and c.heisen=0 and c.koza"
+                + (koza ? ">0" : "=0") + " order by d.cstmid");
+            DataTable dt = new DataTable();
+            DbFunc.adpt.Fill(dt);
+            if (dt.Rows.Count == 0)
+            {
+                MessageBox.Show("入金予定のある顧客がありません");
+                return "";
+            }
+            int total = 0;
+            using (FormNyukinEach f = new FormNyukinEach())
+            {
+                foreach (DataRow r in dt.Rows)
+                {
+                    f.Controls.Find("comboBox1", true)[0].Text = String.Format(ConfOpt.cstmidFmt, r["cstmid"]);
+                    f.readCstmData();
+                    f.Controls.Find(koza ? "tBxTrns" : "tBxCol", true)[0].Text = r["nyukin_plan"].ToString();
+                    f.Controls.Find(koza ? "tBxTrnsDate" : "tBxColDate", true)[0].Text = date.ToShortDateString();
+                    f.btnUpdateCstmData_Click(f, EventArgs.Empty);
+                    total += int.Parse(r["nyukin_plan"].ToString());
+                }
+            }
+            return String.Format("{0} 件　合計 {1:N0} 円を入金しました", dt.Rows.Count, total);
         }
     }
 }

@@ -1,15 +1,27 @@
+using System;
 using System.Windows.Forms;
 
 namespace csSuido
 {
-    /// <summary>
-    /// 一括入金処理（集金客）（この画面はまだ空です）
-    /// </summary>
-    public class FormNyukinSyukin : Form
+    //##########################################################################################
+    // 一括入金処理（集金客）: 入金予定額のある集金客すべてに、入金予定額を指定日の集金として記録する
+    //##########################################################################################
+
+    public partial class FormNyukinSyukin : Form
     {
         public FormNyukinSyukin()
         {
-            Text = "一括入金処理（集金客）";
+            InitializeComponent();
+        }
+
+        private void buttonClose_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
+        private void btnExec_Click(object sender, EventArgs e)
+        {
+            labelResult.Text = FormNyukinKoza.nyukinAll(false, dateTimePicker1.Value);
         }
     }
 }
