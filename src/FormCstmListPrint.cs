@@ -7,7 +7,7 @@ using System.Windows.Forms;
 namespace csSuido
 {
     //##########################################################################################
-    // 顧客リストの印刷（A4 横、1 ページ line4page 人）
+    // 顧客リストの印刷（A4 縦、1 人 2 行、1 ページ line4page 人）
     //##########################################################################################
 
     public partial class FormCstmListPrint : Form
@@ -54,9 +54,9 @@ namespace csSuido
             prtDlg.Document = printDocument1;
             prtDlg.Width = 1000;
             prtDlg.Height = 700;
-            prtDlg.PrintPreviewControl.Zoom = 0.75;
+            prtDlg.PrintPreviewControl.Zoom = 1.0;
             prtDlg.AutoClose = true;
-            printDocument1.DefaultPageSettings.Landscape = true;
+            printDocument1.DefaultPageSettings.Landscape = false;
             prtDlg.ShowDialog();
             if (prtDlg.mOK)
             {
@@ -76,18 +76,20 @@ namespace csSuido
         private void printDocument1_PrintPage(object sender, PrintPageEventArgs e)
         {
             Font fnt = new Font("ＭＳ ゴシック", 9);
-            float[] colX = { 0, 60, 220, 330, 760, 900 };   // 番号, 氏名, 電話番号, 住所, メーター番号, 料金種別
-            string[] heads = { "番号", "氏名", "電話番号", "住所", "メーター番号", "料金種別（水道/下水道/温泉）" };
-            int lineH = 28;
+            // 1 行目: 番号, 氏名, 電話番号, メーター番号　2 行目: 住所, 料金種別
+            float[] colX = { 0, 60, 260, 60, 400, 520 };
+            int[] colY = { 0, 0, 0, 17, 0, 17 };
+            string[] heads = { "番号", "氏名", "電話番号", "住所", "メーター番号（水道/温泉）", "料金種別（水道/下水道/温泉）" };
+            int lineH = 40;
             float y = 30;
             e.Graphics.DrawString(DateTime.Now.ToShortDateString() + " 作成　顧客リスト", fnt, Brushes.Black, 0, 0);
-            for (int c = 0; c < heads.Length; c++) e.Graphics.DrawString(heads[c], fnt, Brushes.Black, colX[c], y);
-            e.Graphics.DrawLine(Pens.Black, 0, y + lineH - 6, 1100, y + lineH - 6);
+            for (int c = 0; c < heads.Length; c++) e.Graphics.DrawString(heads[c], fnt, Brushes.Black, colX[c], y + colY[c]);
+            e.Graphics.DrawLine(Pens.Black, 0, y + lineH - 6, 800, y + lineH - 6);
             for (int n = 0; n < line4page && pos < endPos; n++, pos++)
             {
                 y += lineH;
-                for (int c = 0; c < heads.Length; c++) e.Graphics.DrawString(rows[pos][c], fnt, Brushes.Black, colX[c], y);
-                e.Graphics.DrawLine(Pens.Black, 0, y + lineH - 6, 1100, y + lineH - 6);
+                for (int c = 0; c < heads.Length; c++) e.Graphics.DrawString(rows[pos][c], fnt, Brushes.Black, colX[c], y + colY[c]);
+                e.Graphics.DrawLine(Pens.Black, 0, y + lineH - 6, 800, y + lineH - 6);
             }
             e.HasMorePages = pos < endPos;
         }

@@ -41,7 +41,7 @@ namespace csSuido
             // label1
             this.label1.AutoSize = true;
             this.label1.Location = new Point( 12, 12 );
-            this.label1.Text     = "検針順の欄に番号を入れて保存してください（小さい順に検針）";
+            this.label1.Text     = "検針順の欄に番号を入れて保存（小さい順に検針）";
 
             // dataGridView1
             this.dataGridView1.Columns.AddRange( new DataGridViewColumn[] { this.Column1, this.Column2, this.Column3 } );
