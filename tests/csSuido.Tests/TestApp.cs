@@ -122,7 +122,9 @@ namespace csSuido.Tests
         {
             // A new process would start with the program's initial static state.
             ConfOpt.banks = new ConfOpt.ginko[5];
-            return Run(() => { var m = new MainForm(); m.Show(); return m; });
+            // Application.Exit of an earlier start leaves a quit message queued; DoEvents takes it,
+            // or the next modal screen would close at once.
+            return Run(() => { Application.DoEvents(); var m = new MainForm(); m.Show(); return m; });
         }
 
         public static object Field(object o, string name)
