@@ -108,6 +108,12 @@ namespace csSuido.Tests
                 });
                 Open(app, main, "btnKensin_Click");
                 Assert.Equal(120, pmeter);
+                object zan2 = null, oldPmeter = null;
+                Drive<FormNyukinEach>(app, f => { TestApp.Get<ComboBox>(f, "comboBox1").SelectedItem = "0005:山本 太郎"; TestApp.Click(f, "btnReadData_Click"); zan2 = TestApp.Field(f, "zan2"); });
+                Open(app, main, "btnNyukinEach_Click");
+                Drive<FormMchng>(app, f => { TestApp.Get<ComboBox>(f, "comboBox1").SelectedItem = "0005:山本 太郎"; TestApp.Click(f, "btnReadData_Click"); oldPmeter = TestApp.Field(f, "oldPmeter"); });
+                Open(app, main, "btnMChng_Click");
+                Assert.Equal(new object[] { 0, 120.0 }, new[] { zan2, oldPmeter });
                 Assert.Equal(1, Scalar(app, "select koza from cstminfo where cstmid=5 and jzip='5099902'"));
             }
         }
