@@ -100,7 +100,7 @@ namespace csSuido
 
         /// <summary>
         /// Builds the preview row for the reading being entered. sum adds the eight charge items;
-        /// gesuiRyokin is shown in its own column but is not part of sum. zan2 is the new running
+        /// gesuiRyokin is not part of sum. zan2 is the new running
         /// balance, for example zan 3000 + sum 4500 = 7500.
         /// </summary>
         void dispKekka()
@@ -121,15 +121,15 @@ namespace csSuido
 
 
             // Cell order must match the 17 grid columns that printDocument1_PrintPage reads by
-            // index. "0" fills the payment-amount column because no payment exists yet for a new
-            // reading.
+            // index. "" and "0" fill the payment date and amount columns because no payment exists
+            // yet for a new reading.
             dataGridView1.Rows.Add( kdate.Substring(0, 10)
                                     , meter.ToString() , syohi.ToString() ,
                                     meterOnsen.ToString(),syohiOnsen.ToString(),
                                     kihon.ToString(), tyokaRyokin.ToString(), ryosuiki.ToString(),
                                     kihonOnsen.ToString(), tyokaRyokinOnsen.ToString(), ryosuikiOnsen.ToString(),
                                     kyoeki.ToString(), haisui.ToString(),
-                                    gesuiRyokin.ToString(),sum.ToString(),"0",zan2.ToString());
+                                    sum.ToString(),"","0",zan2.ToString());
 
             // rowNum points one past the last history row, including the two extra rows per meter
             // exchange, so this is the index of the row just added. Option 2 in tBxKakunin_KeyDown
@@ -564,6 +564,9 @@ namespace csSuido
 
         private void inputInvisible()
         {
+            tBxKdate.ReadOnly = tBxMeter.ReadOnly = tBxKihonRyokin.ReadOnly = tBxTyoka.ReadOnly = tBxLease.ReadOnly = true;
+            tBxMeterOnsen.ReadOnly = tBxKihonRyokinOnsen.ReadOnly = tBxTyokaOnsen.ReadOnly = tBxLeaseOnsen.ReadOnly = true;
+            tBxKyoeki.ReadOnly = tBxHaisui.ReadOnly = true;
         }
 
         private void kakuninInvisible()
@@ -973,8 +976,8 @@ namespace csSuido
                 tBxTyokaOnsen.Text = CalcRateOnsen.calcRate(ci.rankOnsen, syohiOnsen).ToString();
                 tBxKihonRyokinOnsen.Text = CalcRateOnsen.get_kihon(ci.rankOnsen).ToString();
                 tBxLeaseOnsen.Text = CalcRateOnsen.get_ryosuiki(ci.rankOnsen).ToString();
-                // The sewer charge goes to a hidden box only. gesuiRyokin, which dispKekka shows
-                // and saveCstmData stores, is never set from it in this form.
+                // The sewer charge goes to a hidden box only. gesuiRyokin, which saveCstmData
+                // stores, is never set from it in this form.
                 tBxRyokinGesui.Text = CalcRate2.calcRate(ci.rank2, sum).ToString();
 
                 tBxMeterOnsen.ReadOnly = true;
@@ -1328,6 +1331,7 @@ namespace csSuido
 
                 pos++;
                 k++;
+                if (pos >= dataGridView1.Rows.Count || pos >= endPos) break;
                 // After a full page, HasMorePages asks for another call, which continues from pos.
                 // When the loop ends because rows run out, HasMorePages stays false and printing
                 // ends.

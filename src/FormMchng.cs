@@ -136,7 +136,7 @@ namespace csSuido
         tBxOldMeter.Text=string.Format("{0}",oldMeter);
         // Usage on the old meter is its final reading minus the previous reading, e.g. 1234.5 -
         // 1200.0 gives "34.5"; it is kept as text and written straight into the UPDATE.
-        syohi = string.Format("{0}",oldMeter - oldPmeter);
+        syohi = string.Format("{0}", MySub.ToHalfAdjust(oldMeter - oldPmeter, 1));
 
         tBxOldMeter.ReadOnly = true;
         lnewMeter.Visible = true;

@@ -203,7 +203,7 @@ namespace csSuido
         // Usage for the old meter is the final reading minus the previous reading of the latest
         // record, for example 1234.5 - 1200.1 = 34.4. It is kept as text because it is
         // concatenated into the UPDATE unchanged.
-        syohi = string.Format("{0}", oldMeter - oldPmeter);
+        syohi = string.Format("{0}", MySub.ToHalfAdjust(oldMeter - oldPmeter, 1));
         tBxOldMeter.ReadOnly = true;
 
         lnewMeter.Visible = true;

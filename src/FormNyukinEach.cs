@@ -312,7 +312,7 @@ namespace csSuido {
             calc4nyukin();
         }
 
-        private void calc4nyukin() {
+        private bool calc4nyukin() {
             tBxColDate.Text = tBxColDate.Text.Trim();
             tBxTrnsDate.Text = tBxTrnsDate.Text.Trim();
             if (tBxTrnsDate.Text != "") {
@@ -321,7 +321,7 @@ namespace csSuido {
                 // invalid date stops the calculation before any amount changes.
                 if (!MySub.dateCheck(trnsDate)) {
                     MessageBox.Show("振替日の入力ミスです");
-                    return;
+                    return false;
                 }
                 tBxTrnsDate.Text = MySub.date_calc(trnsDate, 0);
             }
@@ -346,7 +346,7 @@ namespace csSuido {
             // registered but never metered, and no calculation is made.
             if (rowNum == 1) {
                 MessageBox.Show("顧客の新規登録後、一度も検針していない場合\n入金処理を行なえません");
-                return;
+                return false;
             }
             // The remaining balance is the previous balance plus the latest record's charges,
             // minus the transfer amount; the collected amount is parsed but not subtracted here.
@@ -359,24 +359,18 @@ namespace csSuido {
             nyukinPlan = zan2;
             tBxZan.Text = zan2.ToString();
             tBxNyukinPlan.Text = nyukinPlan.ToString();
+            return true;
         }
 
         private void btnUpdateCstmData_Click(object sender, EventArgs e) {
             if (!readflag) { return; }
             // Recalculating first makes the saved balance match the current text boxes, even if
-            // the calculate button was never pressed.
-            calc4nyukin();
-            if (saveCstmData4nyukin()) {
+            // the calculate button was never pressed; a refused calculation saves nothing.
+            if (calc4nyukin() && saveCstmData4nyukin()) {
                 dgvReset();
                 // Reloading rebuilds the grid and the fields from the stored rows, so the display
                 // reflects what was actually written.
                 readCstmData();
-                tBxColDate.Text = "";
-                tBxCol.Text = "";
-                tBxTrnsDate.Text = "";
-                tBxTrns.Text = "";
-                tBxZan.Text = "";
-                tBxNyukinPlan.Text = "";
             }
         }
 
