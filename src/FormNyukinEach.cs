@@ -349,11 +349,11 @@ namespace csSuido {
                 return false;
             }
             // The remaining balance is the previous balance plus the latest record's charges,
-            // minus the transfer amount; the collected amount is parsed but not subtracted here.
+            // minus the transfer amount and the collected amount.
             // The charge fields still hold the values parsed from the last history row, since the
             // read loop overwrites them on every row. Example: previous balance 1200, charges 3000
             // and 500, transfer 4000 give 700.
-            zan2 = zan + kihon + tyoka + ryosuiki + kihonOn + tyokaOn + ryosuikiOn + kyoeki + haisui - trnsGaku;
+            zan2 = zan + kihon + tyoka + ryosuiki + kihonOn + tyokaOn + ryosuikiOn + kyoeki + haisui - trnsGaku - syukinGaku;
             // The planned amount is always overwritten with the new balance, so any value typed
             // into its box before calculating is replaced.
             nyukinPlan = zan2;
@@ -365,7 +365,7 @@ namespace csSuido {
         private void btnUpdateCstmData_Click(object sender, EventArgs e) {
             if (!readflag) { return; }
             // Recalculating first makes the saved balance match the current text boxes, even if
-            // the calculate button was never pressed; a refused calculation saves nothing.
+            // the calculate button was never pressed.
             if (calc4nyukin() && saveCstmData4nyukin()) {
                 dgvReset();
                 // Reloading rebuilds the grid and the fields from the stored rows, so the display
