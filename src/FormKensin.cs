@@ -56,10 +56,10 @@ namespace csSuido
         private string mchng; //メーター交換フラグ
         private string mchDate;
         private string pkdate4chng;
-        private int oldPmeter;
-        private int oldMeter;
-        private int newMeter;
-        private int oldSyohi;
+        private double oldPmeter;
+        private double oldMeter;
+        private double newMeter;
+        private double oldSyohi;
 
         private int preSyohi;
         private int preSyohiOnsen;
@@ -67,10 +67,10 @@ namespace csSuido
         private string mchngOnsen; //メーター交換フラグ
         private string mchDateOnsen;
         private string pkdate4chngOnsen;
-        private int oldPmeterOnsen;
-        private int oldMeterOnsen;
-        private int newMeterOnsen;
-        private int oldSyohiOnsen;
+        private double oldPmeterOnsen;
+        private double oldMeterOnsen;
+        private double newMeterOnsen;
+        private double oldSyohiOnsen;
 
         private string tmp;
 
@@ -410,13 +410,13 @@ namespace csSuido
                 pkdate4chng = dtbl.Rows[lastRow]["前検針日4chng"].ToString().Substring(0, 10);
                 {
                     oldPmeter = 0;
-                    int.TryParse(dtbl.Rows[lastRow]["旧前指針"].ToString(), out oldPmeter);
+                    double.TryParse(dtbl.Rows[lastRow]["旧前指針"].ToString(), out oldPmeter);
                     oldMeter = 0;
-                    int.TryParse(dtbl.Rows[lastRow]["旧指針"].ToString(), out oldMeter);
+                    double.TryParse(dtbl.Rows[lastRow]["旧指針"].ToString(), out oldMeter);
                     newMeter = 0;
-                    int.TryParse(dtbl.Rows[lastRow]["新指針"].ToString(), out newMeter);
+                    double.TryParse(dtbl.Rows[lastRow]["新指針"].ToString(), out newMeter);
                     oldSyohi = 0;
-                    int.TryParse(dtbl.Rows[lastRow]["旧消費量"].ToString(), out oldSyohi);
+                    double.TryParse(dtbl.Rows[lastRow]["旧消費量"].ToString(), out oldSyohi);
                 }
 
             }
@@ -437,13 +437,13 @@ namespace csSuido
                 mchDateOnsen = dtbl.Rows[lastRow]["交換日温泉"].ToString().Substring(0, 10);
                 pkdate4chngOnsen = dtbl.Rows[lastRow]["前検針日4chng温泉"].ToString().Substring(0, 10);
                 oldPmeterOnsen = 0;
-                int.TryParse(dtbl.Rows[lastRow]["旧前指針温泉"].ToString(), out oldPmeterOnsen);
+                double.TryParse(dtbl.Rows[lastRow]["旧前指針温泉"].ToString(), out oldPmeterOnsen);
                 oldMeterOnsen = 0;
-                int.TryParse(dtbl.Rows[lastRow]["旧指針温泉"].ToString(), out oldMeterOnsen);
+                double.TryParse(dtbl.Rows[lastRow]["旧指針温泉"].ToString(), out oldMeterOnsen);
                 newMeterOnsen = 0;
-                int.TryParse(dtbl.Rows[lastRow]["新指針温泉"].ToString(), out newMeterOnsen);
+                double.TryParse(dtbl.Rows[lastRow]["新指針温泉"].ToString(), out newMeterOnsen);
                 oldSyohiOnsen = 0;
-                int.TryParse(dtbl.Rows[lastRow]["旧消費量温泉"].ToString(), out oldSyohiOnsen);
+                double.TryParse(dtbl.Rows[lastRow]["旧消費量温泉"].ToString(), out oldSyohiOnsen);
 
             }
             else
@@ -872,7 +872,7 @@ namespace csSuido
 
                 if (mchng == "chng")
                 {
-                    syohi = oldSyohi + meter - newMeter;
+                    syohi = (int)MySub.ToHalfAdjust(oldSyohi + meter - newMeter, 0);
                 }
                 else
                 {
@@ -958,7 +958,7 @@ namespace csSuido
 
                 if (mchngOnsen == "chngOnsen")
                 {
-                    syohiOnsen = oldSyohiOnsen + meterOnsen - newMeterOnsen;
+                    syohiOnsen = (int)MySub.ToHalfAdjust(oldSyohiOnsen + meterOnsen - newMeterOnsen, 0);
                 }
                 else
                 {

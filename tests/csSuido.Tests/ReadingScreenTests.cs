@@ -185,21 +185,19 @@ namespace csSuido.Tests
         [Fact]
         public void WaterMeterExchangeStoresTheOldMetersUsage()
         {
-            Exchange<FormMchng>("btnMChng_Click", 1, "1283.4", "旧消費量");
+            using (var app = new TestApp()) Exchange<FormMchng>(app, app.Start(), "btnMChng_Click", 1, "1283.4", "旧消費量");
         }
 
         [Fact]
         public void OnsenMeterExchangeStoresTheOldMetersUsage()
         {
-            Exchange<FormMchngOnsen>("btnMChngOnsen_Click", 2, "2393.4", "旧消費量温泉");
+            using (var app = new TestApp()) Exchange<FormMchngOnsen>(app, app.Start(), "btnMChngOnsen_Click", 2, "2393.4", "旧消費量温泉");
         }
 
         /// <summary>Old meter read at oldMeter today, 34.4 past the last reading; new meter starts at 0.</summary>
-        void Exchange<T>(string button, int cstm, string oldMeter, string column) where T : Form
+        void Exchange<T>(TestApp app, MainForm main, string button, int cstm, string oldMeter, string column) where T : Form
         {
-            using (var app = new TestApp())
             {
-                var main = app.Start();
                 Dictionary<string, string> row = null;
                 Drive<T>(app, f =>
                 {
@@ -214,6 +212,34 @@ namespace csSuido.Tests
                 Assert.Equal("34.4", row[column]);
                 Assert.Equal(oldMeter, row[column.Replace("消費量", "指針")]);
                 Assert.Equal(DateTime.Today, DateTime.Parse(row[column.Replace("旧消費量", "交換日")]));
+            }
+        }
+
+        [Fact]
+        public void ReadingAfterAnExchangeAddsTheOldMetersUsage()
+        {
+            using (var app = new TestApp())
+            {
+                var main = app.Start();
+                Exchange<FormMchng>(app, main, "btnMChng_Click", 1, "1283.4", "旧消費量");
+                string syohi = null;
+                Dictionary<string, string> row = null;
+                Drive<FormKensin>(app, f =>
+                {
+                    Read(f, "0001");
+                    Type(f, "tBxKdate", null);
+                    Type(f, "tBxMeter", "10");
+                    syohi = TestApp.Get<TextBox>(f, "tBxSyohi").Text;
+                    foreach (var b in new[] { "tBxKihonRyokin", "tBxTyoka", "tBxLease" }) Type(f, b, null);
+                    Type(f, "tBxMeterOnsen", "0");
+                    foreach (var b in new[] { "tBxKihonRyokinOnsen", "tBxTyokaOnsen", "tBxLeaseOnsen", "tBxKyoeki", "tBxHaisui" }) Type(f, b, null);
+                    Type(f, "tBxKakunin", "1");
+                    row = Latest(1);
+                });
+                Open(app, main, "btnKensin_Click");
+                // 34.4 on the old meter + 10 on the new one; the exchange stays on the new latest row.
+                Assert.Equal("44", syohi);
+                Assert.Equal(new[] { "44", "1249", "1283.4", "0", "34.4" }, new[] { "消費量", "旧前指針", "旧指針", "新指針", "旧消費量" }.Select(c => row[c]));
             }
         }
 
