@@ -197,22 +197,20 @@ namespace csSuido.Tests
         /// <summary>Old meter read at oldMeter today, 34.4 past the last reading; new meter starts at 0.</summary>
         void Exchange<T>(TestApp app, MainForm main, string button, int cstm, string oldMeter, string column) where T : Form
         {
+            Dictionary<string, string> row = null;
+            Drive<T>(app, f =>
             {
-                Dictionary<string, string> row = null;
-                Drive<T>(app, f =>
-                {
-                    Read(f, cstm.ToString("D4"));
-                    Type(f, "tBxMCdate", null);
-                    Type(f, "tBxOldMeter", oldMeter);
-                    Type(f, "tBxNewMeter", "0");
-                    Type(f, "tBxKakunin", "1");
-                    row = Latest(cstm);
-                });
-                Open(app, main, button);
-                Assert.Equal("34.4", row[column]);
-                Assert.Equal(oldMeter, row[column.Replace("消費量", "指針")]);
-                Assert.Equal(DateTime.Today, DateTime.Parse(row[column.Replace("旧消費量", "交換日")]));
-            }
+                Read(f, cstm.ToString("D4"));
+                Type(f, "tBxMCdate", null);
+                Type(f, "tBxOldMeter", oldMeter);
+                Type(f, "tBxNewMeter", "0");
+                Type(f, "tBxKakunin", "1");
+                row = Latest(cstm);
+            });
+            Open(app, main, button);
+            Assert.Equal("34.4", row[column]);
+            Assert.Equal(oldMeter, row[column.Replace("消費量", "指針")]);
+            Assert.Equal(DateTime.Today, DateTime.Parse(row[column.Replace("旧消費量", "交換日")]));
         }
 
         [Fact]
