@@ -312,7 +312,7 @@ namespace csSuido {
             calc4nyukin();
         }
 
-        private void calc4nyukin() {
+        private bool calc4nyukin() {
             tBxColDate.Text = tBxColDate.Text.Trim();
             tBxTrnsDate.Text = tBxTrnsDate.Text.Trim();
             if (tBxTrnsDate.Text != "") {
@@ -321,7 +321,7 @@ namespace csSuido {
                 // invalid date stops the calculation before any amount changes.
                 if (!MySub.dateCheck(trnsDate)) {
                     MessageBox.Show("振替日の入力ミスです");
-                    return;
+                    return false;
                 }
                 tBxTrnsDate.Text = MySub.date_calc(trnsDate, 0);
             }
@@ -346,37 +346,31 @@ namespace csSuido {
             // registered but never metered, and no calculation is made.
             if (rowNum == 1) {
                 MessageBox.Show("顧客の新規登録後、一度も検針していない場合\n入金処理を行なえません");
-                return;
+                return false;
             }
             // The remaining balance is the previous balance plus the latest record's charges,
-            // minus the transfer amount; the collected amount is parsed but not subtracted here.
+            // minus the transfer amount and the collected amount.
             // The charge fields still hold the values parsed from the last history row, since the
             // read loop overwrites them on every row. Example: previous balance 1200, charges 3000
             // and 500, transfer 4000 give 700.
-            zan2 = zan + kihon + tyoka + ryosuiki + kihonOn + tyokaOn + ryosuikiOn + kyoeki + haisui - trnsGaku;
+            zan2 = zan + kihon + tyoka + ryosuiki + kihonOn + tyokaOn + ryosuikiOn + kyoeki + haisui - trnsGaku - syukinGaku;
             // The planned amount is always overwritten with the new balance, so any value typed
             // into its box before calculating is replaced.
             nyukinPlan = zan2;
             tBxZan.Text = zan2.ToString();
             tBxNyukinPlan.Text = nyukinPlan.ToString();
+            return true;
         }
 
         internal void btnUpdateCstmData_Click(object sender, EventArgs e) {
             if (!readflag) { return; }
             // Recalculating first makes the saved balance match the current text boxes, even if
             // the calculate button was never pressed.
-            calc4nyukin();
-            if (saveCstmData4nyukin()) {
+            if (calc4nyukin() && saveCstmData4nyukin()) {
                 dgvReset();
                 // Reloading rebuilds the grid and the fields from the stored rows, so the display
                 // reflects what was actually written.
                 readCstmData();
-                tBxColDate.Text = "";
-                tBxCol.Text = "";
-                tBxTrnsDate.Text = "";
-                tBxTrns.Text = "";
-                tBxZan.Text = "";
-                tBxNyukinPlan.Text = "";
             }
         }
 
