@@ -251,15 +251,16 @@ namespace csSuido.Tests
                 Drive<FormNyukinEach>(app, f =>
                 {
                     Read(f, "0001");
-                    TestApp.Get<TextBox>(f, "tBxCol").Text = "2000";
+                    TestApp.Get<TextBox>(f, "tBxTrns").Text = "2000";
+                    TestApp.Get<TextBox>(f, "tBxTrnsDate").Text = "2026/12/27";
                     TestApp.Click(f, "btnUpdateCstmData_Click");
                     once = Latest(1);
                     TestApp.Click(f, "btnUpdateCstmData_Click");
                     twice = Latest(1);
                 });
                 Open(app, main, "btnNyukinEach_Click");
-                Assert.Equal("2000", once["集金額"]);
-                Assert.Equal(DateTime.Today, DateTime.Parse(once["集金日"]));
+                Assert.Equal("2000", once["振替額"]);
+                Assert.Equal(new DateTime(2026, 12, 27), DateTime.Parse(once["振替日"]));
                 Assert.Equal("750", once["差引残"]);
                 Assert.Equal("750", once["nyukin_plan"]);
                 Assert.Equal(once, twice);
