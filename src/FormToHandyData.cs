@@ -147,7 +147,7 @@ namespace csSuido
 
                     this.trnsDP[i] = new DateTimePicker();
                     this.trnsDP[i].Name = "trnsDP" + i.ToString();
-                    this.trnsDP[i].Text = DbFunc.reader["振替日"].ToString();
+                    this.trnsDP[i].Value = DateTime.Parse(DbFunc.reader["振替日"].ToString());
                     this.trnsDP[i].Size = new Size(wTPickW, wLabelT);
 
                     this.groupL[i] = new Label();
@@ -270,7 +270,7 @@ namespace csSuido
             while (DbFunc.reader.Read()) {
                 if (i != 0) {
                     if (DbFunc.reader["nokouiki"].ToString() == kouikiNum) {
-                        this.trnsDP[i].Text = DbFunc.reader["振替日"].ToString();
+                        this.trnsDP[i].Value = DateTime.Parse(DbFunc.reader["振替日"].ToString());
                     }
                 }
                 i++;

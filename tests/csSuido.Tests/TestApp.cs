@@ -37,6 +37,7 @@ namespace csSuido.Tests
         readonly List<KeyValuePair<Type, Action<Form>>> handlers = new List<KeyValuePair<Type, Action<Form>>>();
         readonly HashSet<Form> seen = new HashSet<Form>();
         System.Windows.Forms.Timer timer;
+        Exception handlerError;
 
         public TestApp()
         {
@@ -49,6 +50,7 @@ namespace csSuido.Tests
             {
                 timer = new System.Windows.Forms.Timer { Interval = 50 };
                 timer.Tick += (s, e) => Poll();
+                Application.ThreadException += (s, e) => handlerError = handlerError ?? e.Exception;
                 timer.Start();
             });
         }
@@ -77,6 +79,8 @@ namespace csSuido.Tests
             var done = new ManualResetEventSlim();
             queue.Add(() => { try { a(); } catch (Exception e) { err = e; } finally { done.Set(); } });
             if (!done.Wait(TimeSpan.FromMinutes(2))) throw new TimeoutException("UI action did not finish");
+            if (err == null) err = handlerError;
+            handlerError = null;
             if (err != null) throw new Exception("UI action failed", err);
         }
 
@@ -112,8 +116,8 @@ namespace csSuido.Tests
                 seen.Add(f);
                 var act = handlers[i].Value;
                 handlers.RemoveAt(i);
-                timer.Stop();
-                try { act(f); } finally { timer.Start(); }
+                // Dialogs the handler opens are answered by this same timer, in their own loop.
+                try { act(f); } catch (Exception e) { handlerError = handlerError ?? e; f.Close(); }
             }
         }
 
@@ -124,7 +128,7 @@ namespace csSuido.Tests
             ConfOpt.banks = new ConfOpt.ginko[5];
             // Application.Exit of an earlier start leaves a quit message queued; DoEvents takes it,
             // or the next modal screen would close at once.
-            return Run(() => { Application.DoEvents(); var m = new MainForm(); m.Show(); return m; });
+            return Run(() => { Application.DoEvents(); var m = new MainForm(); seen.Add(m); m.Show(); return m; });
         }
 
         public static object Field(object o, string name)
