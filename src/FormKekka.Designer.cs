@@ -82,7 +82,6 @@ namespace csSuido
             this.dataGridView1.AllowUserToAddRows  = false;
             this.dataGridView1.ReadOnly            = true;
             this.dataGridView1.RowHeadersVisible   = false;
-            this.dataGridView1.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
             this.dataGridView1.Location = new Point( 12, 52 );
             this.dataGridView1.Name     = "dataGridView1";
             this.dataGridView1.Size     = new Size( 680, 440 );
@@ -90,6 +89,11 @@ namespace csSuido
             this.dataGridView1.Columns.Add( "name", "氏名" );
             this.dataGridView1.Columns.Add( "amount", "振替額" );
             this.dataGridView1.Columns.Add( "kekka", "振替結果" );
+            this.dataGridView1.Columns[0].Width = 100;
+            this.dataGridView1.Columns[1].Width = 240;
+            this.dataGridView1.Columns[2].Width = 110;
+            this.dataGridView1.Columns[3].Width = 180;
+            this.dataGridView1.Columns[2].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
             // printDocument1
             this.printDocument1.PrintPage += new PrintPageEventHandler( this.printDocument1_PrintPage );
 

@@ -84,7 +84,7 @@ namespace csSuido.Tests
         }
 
         [Fact]
-        public void ReturnedFileIsListedWithTheResultInWords()
+        public void ReturnedFileIsListedWithTheResultInWordsAndPrinted()
         {
             using (var app = new TestApp())
             {
@@ -92,14 +92,17 @@ namespace csSuido.Tests
                 MakeFile(app, main, 1);
                 Returned(Fd(app, "satuki.txt"), Fd(app, "satuki.txt"), '0', '1');
                 string[] rows = null;
+                bool preview = false;
+                app.When<SelectPrintPreviewDialog>(d => { preview = true; d.Close(); });
                 app.When<FormKekka>(f =>
                 {
                     TestApp.Get<ComboBox>(f, "comboBox1").SelectedIndex = 0;
                     rows = Rows(TestApp.Get<DataGridView>(f, "dataGridView1"));
-                    f.Close();
+                    Later(f, () => TestApp.Click(f, "btnPrint_Click"));
                 });
                 app.Run(() => TestApp.Click(main, "btnKekka_Click"));
                 Assert.Equal(new[] { "0003|高橋 健太|3,630|0 振替済", "9999|ﾀｶﾊｼ ｹﾝﾀ|3,630|1 資金不足" }, rows);
+                Assert.True(preview);
             }
         }
 
