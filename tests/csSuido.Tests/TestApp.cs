@@ -153,6 +153,8 @@ namespace csSuido.Tests
             {
                 timer.Stop();
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
+                // Drops the quit message Application.Exit (menu 終了) leaves, which would end the next test's first dialog at once.
+                Application.DoEvents();
             });
             if (csSuido.DbFunc.cn != null) csSuido.DbFunc.cn.Dispose();
             Environment.CurrentDirectory = Path.GetTempPath();
