@@ -72,6 +72,22 @@ namespace csSuido.Tests
         }
 
         [Fact]
+        public void KaigyoEndsEachRecordWithCrlfAndEndoffileAddsTheEofMark()
+        {
+            using (var app = new TestApp())
+            {
+                var main = app.Start();
+                ConfOpt.banks[1].kaigyo = "1";
+                ConfOpt.banks[1].endoffile = "1";
+                MakeFile(app, main, 1);
+                byte[] b = File.ReadAllBytes(Fd(app, "satuki.txt"));
+                Assert.Equal(4 * 122 + 1, b.Length);
+                Assert.All(new[] { 120, 242, 364, 486 }, i => Assert.Equal("\r\n", sjis.GetString(b, i, 2)));
+                Assert.Equal(0x1A, b[488]);
+            }
+        }
+
+        [Fact]
         public void BankWithNoTransferCustomersGivesAMessageAndNoFile()
         {
             using (var app = new TestApp())
