@@ -53,9 +53,9 @@ namespace csSuido
                 upd.Add(new int[] { id, gaku, zan.Value - gaku });
                 total += gaku;
             }
+            DbFunc.sTrans = DbFunc.cn.BeginTransaction();
             try
             {
-                DbFunc.sTrans = DbFunc.cn.BeginTransaction();
                 DbFunc.cmd.Transaction = DbFunc.sTrans;
                 foreach (int[] u in upd)
                 {
