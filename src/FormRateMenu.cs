@@ -90,7 +90,7 @@ namespace csSuido
         private void btnNew_Click(object sender, EventArgs e)
         {
             // Row indexes double as ranks, so the row count is the rank given to the new category.
-            if (dtbl.Rows.Count > 100)
+            if (dtbl.Rows.Count >= 100)
             {
                 MessageBox.Show("料金種別は、99までしか作成できません");
                 return;
@@ -243,6 +243,7 @@ namespace csSuido
 
                 DbFunc.cmd.CommandText = "delete from Tryokin where rank=" + (dtbl.Rows.Count - 1);
                 DbFunc.cmd.ExecuteNonQuery();
+                CalcRate.confRate();
 
                 updateRankList();
             }
@@ -399,6 +400,7 @@ namespace csSuido
 
             DbFunc.cmd.CommandText = "update cstminfo set rank=0 ";
             DbFunc.cmd.ExecuteNonQuery();
+            CalcRate.confRate();
 
             updateRankList();
         }

@@ -92,7 +92,7 @@ namespace csSuido
 		// 新規登録
 		private void btnNew_Click(object sender, System.EventArgs e) {
 			// 100以上に作ろうとした時は、エラーを表示する
-			if (dtbl.Rows.Count > 100) {
+			if (dtbl.Rows.Count >= 100) {
 				MessageBox.Show("料金種別は、99までしか作成できません");
 				return;
 			}
@@ -219,6 +219,7 @@ namespace csSuido
 				DbFunc.cmd.ExecuteNonQuery();
                 DbFunc.cmd.CommandText = "delete from Tryokin2 where rank=" + (dtbl.Rows.Count - 1).ToString();
 				DbFunc.cmd.ExecuteNonQuery();
+				CalcRate2.confRate();
 
 				// The grid is reloaded so the row count, and the next "last rank", reflect the
 				// deletion.
@@ -229,7 +230,7 @@ namespace csSuido
 		// 使用中の料金種別を削除するのを防ぐ
 		private bool cstmRateExistCheck() {
 			string str = "";
-            DbFunc.cmd.CommandText = "select cstmid,name,rank from cstminfo where rank=" + (dtbl.Rows.Count - 1).ToString();
+            DbFunc.cmd.CommandText = "select cstmid,name,rank from cstminfo where rank2=" + (dtbl.Rows.Count - 1).ToString();
             DbFunc.reader = DbFunc.cmd.ExecuteReader();
             while (DbFunc.reader.Read())
             {
@@ -383,6 +384,7 @@ namespace csSuido
             DbFunc.cmd.ExecuteNonQuery();
             DbFunc.cmd.CommandText = "update cstminfo set rank2=0 ";
             DbFunc.cmd.ExecuteNonQuery();
+            CalcRate2.confRate();
             updateRankList();
         }
 

@@ -101,7 +101,7 @@ namespace csSuido
 		{
 			// The new form is given Rows.Count as the next rank, which works because ranks run
 			// from 0 with no gaps.
-			if (dtbl.Rows.Count>100) 
+			if (dtbl.Rows.Count>=100) 
 			{
 				MessageBox.Show("料金種別は、99までしか作成できません");
 				return;
@@ -245,6 +245,7 @@ namespace csSuido
 					DbFunc.cmd.ExecuteNonQuery();
 					DbFunc.cmd.CommandText="delete from TryokinOnsen where rank="+(dtbl.Rows.Count-1);
 					DbFunc.cmd.ExecuteNonQuery();
+					CalcRateOnsen.confRate();
 					updateRankList();
 				}
 			}
@@ -254,7 +255,7 @@ namespace csSuido
 		{
 
 			string sWk="";
-			DbFunc.cmd.CommandText="select cstmid,name,rank from cstminfo where rank="+(dtbl.Rows.Count-1);
+			DbFunc.cmd.CommandText="select cstmid,name,rank from cstminfo where rankOnsen="+(dtbl.Rows.Count-1);
 			DbFunc.reader=DbFunc.cmd.ExecuteReader();
 			while(DbFunc.reader.Read())
 			{
@@ -403,6 +404,7 @@ namespace csSuido
 			DbFunc.cmd.ExecuteNonQuery();
 			DbFunc.cmd.CommandText="update cstminfo set rankOnsen=0 ";
 			DbFunc.cmd.ExecuteNonQuery();
+			CalcRateOnsen.confRate();
 			updateRankList();
 		}
 
