@@ -195,13 +195,13 @@ namespace csSuido
             this.Column1.HeaderText = "上限水量(m3)";
             this.Column1.Name       = "Column1";
             this.Column1.SortMode   = DataGridViewColumnSortMode.NotSortable;
-            this.Column1.Width      = 140;
+            this.Column1.Width      = 120;
 
             // Column2
             this.Column2.HeaderText = "単価(円/m3)";
             this.Column2.Name       = "Column2";
             this.Column2.SortMode   = DataGridViewColumnSortMode.NotSortable;
-            this.Column2.Width      = 140;
+            this.Column2.Width      = 120;
 
             // FormRateOnsen
             this.AutoScaleDimensions = new SizeF( 9F, 16F );

@@ -34,6 +34,9 @@ namespace csSuido.Tests
         void OnScreen<T>(TestApp app, MainForm main, string button, Action<T> a) where T : Form
         {
             app.When<T>(m => Later(m, () => { a(m); m.Close(); }));
+            // Application.Exit in an earlier test (MainFormTests) leaves a quit pending on the UI
+            // thread that would end the next nested modal loop; DoEvents takes it.
+            app.Run(() => Application.DoEvents());
             app.Run(() => TestApp.Click(main, button));
             if (failed != null) throw new Exception("screen action failed", failed);
         }
