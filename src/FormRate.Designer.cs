@@ -24,6 +24,7 @@ namespace csSuido
         private DateTimePicker dateTimePicker1;
         private Label          label6;
         private TextBox        textBoxRyosuiki;
+        private CheckBox       checkBoxTyosei;
         private Label          label7;
         private DataGridView   dataGridView1;
         private DataGridViewTextBoxColumn Column1;
@@ -55,6 +56,7 @@ namespace csSuido
             this.dateTimePicker1 = new DateTimePicker();
             this.label6          = new Label();
             this.textBoxRyosuiki = new TextBox();
+            this.checkBoxTyosei  = new CheckBox();
             this.label7          = new Label();
             this.dataGridView1   = new DataGridView();
             this.Column1         = new DataGridViewTextBoxColumn();
@@ -166,6 +168,14 @@ namespace csSuido
             this.textBoxRyosuiki.TabIndex = 5;
             this.textBoxRyosuiki.Text     = "0";
 
+            // checkBoxTyosei（チェックで tyosei_each=1：原料費調整を加算しない）
+            this.checkBoxTyosei.AutoSize = true;
+            this.checkBoxTyosei.Location = new Point( 150, 280 );
+            this.checkBoxTyosei.Name     = "checkBoxTyosei";
+            this.checkBoxTyosei.TabIndex = 6;
+            this.checkBoxTyosei.Text     = "原料費調整をしない";
+            this.checkBoxTyosei.UseVisualStyleBackColor = true;
+
             // label7
             this.label7.AutoSize = true;
             this.label7.Location = new Point( 420, 70 );
@@ -212,6 +222,7 @@ namespace csSuido
             this.Controls.Add( this.dateTimePicker1 );
             this.Controls.Add( this.label6 );
             this.Controls.Add( this.textBoxRyosuiki );
+            this.Controls.Add( this.checkBoxTyosei );
             this.Controls.Add( this.label7 );
             this.Controls.Add( this.dataGridView1 );
             this.Font = new Font( "ＭＳ ゴシック", 12F, FontStyle.Bold, GraphicsUnit.Point, ( (byte)( 128 ) ) );

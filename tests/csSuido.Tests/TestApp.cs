@@ -149,7 +149,9 @@ namespace csSuido.Tests
         /// <summary>Calls an event handler of a screen, as a click on its control does.</summary>
         public static void Click(object form, string handler)
         {
-            form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
+            Type t = form.GetType();
+            while (t.GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public) == null) t = t.BaseType;
+            t.GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
                 .Invoke(form, new object[] { form, EventArgs.Empty });
         }
 
