@@ -26,6 +26,7 @@ namespace csSuido
             dtbl = new DataTable();
             DbFunc.adpt.Fill(dtbl);
 
+            bu_driveTextBox.Text = dtbl.Rows[0]["bu_drive"].ToString();
             zdriveTextBox.Text = dtbl.Rows[0]["zdrive"].ToString();
             // Two decimals are shown, so a stored 1.1 appears as "1.10".
             taxTextBox.Text = String.Format("{0:F2}", dtbl.Rows[0]["tax"]);
