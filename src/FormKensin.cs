@@ -8,7 +8,7 @@ namespace csSuido
 {
 
 
-    public class FormKensin : Form
+    public partial class FormKensin : Form
     {
         SelectPrintPreviewDialog prtDlg;
         private int fromPage;

@@ -147,7 +147,7 @@ namespace csSuido
 
                     this.trnsDP[i] = new DateTimePicker();
                     this.trnsDP[i].Name = "trnsDP" + i.ToString();
-                    this.trnsDP[i].Text = DbFunc.reader["振替日"].ToString();
+                    this.trnsDP[i].Value = Convert.ToDateTime(DbFunc.reader["振替日"]);
                     this.trnsDP[i].Size = new Size(wTPickW, wLabelT);
 
                     this.groupL[i] = new Label();
@@ -270,7 +270,7 @@ namespace csSuido
             while (DbFunc.reader.Read()) {
                 if (i != 0) {
                     if (DbFunc.reader["nokouiki"].ToString() == kouikiNum) {
-                        this.trnsDP[i].Text = DbFunc.reader["振替日"].ToString();
+                        this.trnsDP[i].Value = Convert.ToDateTime(DbFunc.reader["振替日"]);
                     }
                 }
                 i++;
@@ -836,7 +836,7 @@ namespace csSuido
                     string ryugo = "0";
                     string motiProperty = "0";
                     uf.Write(fmt, dtbl.Rows[preRank]["cstmid"]);
-                    uf.WriteLine(",{0},{1},{2},{3},{4},{5},{6},{7},{8},{9}",
+                    uf.WriteLine(",{0},{1},{2},{3},{4},{5},{6},{7},{8},{9},{10},{11}",
                         dtbl.Rows[preRank]["koza"],
                         dtbl.Rows[preRank]["rank"],
                         emi,

@@ -1,0 +1,208 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+using Mono.Data.Sqlite;
+using Xunit;
+
+namespace csSuido.Tests
+{
+    /// <summary>
+    /// The handheld round trip with the stand-in stubs/handy: send (FormToHandyData), key in on the
+    /// stand-in, take in (FormFromHandy), over a drive folder and over the LAN (FormLAN).
+    /// </summary>
+    public class HandheldTests
+    {
+        // stubs/handy/bin/<configuration>/handy.exe, built through the test project's reference
+        static readonly string handyExe = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory,
+            "../../../../stubs/handy/bin", Path.GetFileName(AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/')), "handy.exe"));
+
+        static Process Handy(params string[] args)
+        {
+            var p = Process.Start(new ProcessStartInfo("mono", "\"" + handyExe + "\" " + string.Join(" ", args.Select(a => "\"" + a + "\"")))
+            { UseShellExecute = false });
+            return p;
+        }
+
+        static void HandyDone(params string[] args)
+        {
+            var p = Handy(args);
+            Assert.True(p.WaitForExit(60000));
+            Assert.Equal(0, p.ExitCode);
+        }
+
+        // A screen that opens further screens is driven from its own message loop (BeginInvoke), where
+        // TestApp's poll answers them; inside a When handler the poll waits.
+
+        /// <summary>Clicks a MainForm button that opens FormToHandyData and sends customers 1-4 to target.</summary>
+        static void Send(TestApp app, MainForm main, string button, string target)
+        {
+            app.When<FormToHandyData>(f => f.BeginInvoke((Action)(() =>
+            {
+                TestApp.Get<ComboBox>(f, "comboBox1").Text = target;
+                TestApp.Get<TextBox>(f, "tBxCstm1").Text = "1";
+                TestApp.Get<TextBox>(f, "tBxCstm2").Text = "4";
+                TestApp.Click(f, "btnToHandy_Click");
+                f.Close();
+            })));
+            app.When<DialogYesNoCan>(d => d.DialogResult = DialogResult.No);
+            app.Run(() => TestApp.Click(main, button));
+        }
+
+        /// <summary>Lets the stand-in in folder dir connect to FormLAN while it is shown.</summary>
+        static void Lan(TestApp app, string dir)
+        {
+            app.When<FormLAN>(f =>
+            {
+                var p = Handy(dir, "lan", TestApp.Get<int>(f, "port").ToString());
+                Assert.True(p.WaitForExit(60000));
+                while (TestApp.Get<Label>(f, "labelResult").Text.StartsWith("接続")) Application.DoEvents();
+                f.Close();
+            });
+        }
+
+        /// <summary>Opens FormFromHandy through the button, takes in from source, returns the result and list.</summary>
+        static string TakeIn(TestApp app, MainForm main, string button, string source)
+        {
+            string result = null;
+            app.When<FormFromHandy>(f => f.BeginInvoke((Action)(() =>
+            {
+                TestApp.Get<ComboBox>(f, "comboBox1").Text = source;
+                TestApp.Click(f, "btnStart_Click");
+                result = TestApp.Get<Label>(f, "labelResult").Text + "|" + string.Join(",", TestApp.Get<ListBox>(f, "listBox1").Items.Cast<object>());
+                f.Close();
+            })));
+            app.Run(() => TestApp.Click(main, button));
+            return result;
+        }
+
+        /// <summary>The handheld's drive F: (a folder in the start folder) with its data and settings folders.</summary>
+        static string Drive(TestApp app)
+        {
+            string drive = Path.Combine(app.Dir, "F:");
+            Directory.CreateDirectory(Path.Combine(drive, "zlpg2onsn/data"));
+            Directory.CreateDirectory(Path.Combine(drive, "zlpg2onsn/script/cstmzed"));
+            return drive;
+        }
+
+        static string Q(TestApp app, string sql)
+        {
+            using (var cn = new SqliteConnection("Data Source=" + Path.Combine(app.Dir, "C:/0csSuido4onsen/data/csSuido4onsen.mdb")))
+            {
+                cn.Open();
+                var cmd = cn.CreateCommand();
+                cmd.CommandText = sql;
+                using (var r = cmd.ExecuteReader())
+                {
+                    var sb = new StringBuilder();
+                    while (r.Read())
+                        sb.Append(string.Join("|", Enumerable.Range(0, r.FieldCount).Select(i => Convert.ToString(r.GetValue(i)))) + ";");
+                    return sb.ToString();
+                }
+            }
+        }
+
+        const string Latest = "select 指針,消費量,期間,基本料金,超過料金,量水器,基本料金温泉,超過料金温泉,量水器温泉,共益費,差引残,nyukin_plan,前検針日 " +
+            "from data where lastflag=1 and cstmid in (1,2) order by cstmid";
+        // 1: 1249 -> 1265 = 16 m3: 1650 + (6 m3 x 150) x 1.10 = 990, meter 110; balance 2750 + 2750.
+        // 2: 884 -> 900 = 16 m3 as 1; hot spring 2359 -> 2375 = 16: 3300 + (11 x 400) x 1.10 = 4840, 220;
+        //    共益費 300; balance 10470 + 11410.
+        const string Expected = "1265|16|22|1650|990|110|0|0|0|0|5500|5500|11/28;" +
+                                "900|16|22|1650|990|110|3300|4840|220|300|21880|21880|11/28;";
+
+        [Fact]
+        public void ReadingsKeyedOnADriveAreTakenInAsNewLatestRows()
+        {
+            using (var app = new TestApp())
+            {
+                var main = app.Start();
+                string drive = Drive(app);
+                Send(app, main, "btnToHandyData_Click", "F");
+                HandyDone(drive, "kensin", "2026.12.20", "0001=1265", "0002=900/2375");
+                Assert.Equal("2 件取り込みました|", TakeIn(app, main, "btnFromHandy_Click", "F"));
+                Assert.Equal(Expected, Q(app, Latest));
+                Assert.Equal("2026/12/20 0:00:00;2026/12/20 0:00:00;", Q(app, "select 検針日 from data where lastflag=1 and cstmid in (1,2)"));
+                Assert.Equal("8;", Q(app, "select count(*) from data where cstmid in (1,2)"));
+            }
+        }
+
+        [Fact]
+        public void ReadingsKeyedAfterALanTransferComeBackWithTheNextTransfer()
+        {
+            using (var app = new TestApp())
+            {
+                var main = app.Start();
+                string dir = Path.Combine(app.Dir, "handy");
+                Lan(app, dir);
+                Send(app, main, "btnToHandyData_Click", "LAN");
+                Assert.True(File.Exists(Path.Combine(dir, "zlpg2onsn/script/cstmzed/android")));
+                HandyDone(dir, "kensin", "2026.12.20", "0001=1265", "0002=900/2375");
+                Lan(app, dir);
+                Send(app, main, "btnToHandyData_Click", "LAN");
+                Assert.Equal("2 件取り込みました|", TakeIn(app, main, "btnFromHandy_Click", "LAN"));
+                Assert.Equal(Expected, Q(app, Latest));
+            }
+        }
+
+        [Fact]
+        public void CollectionsAreRecordedAsPayments()
+        {
+            using (var app = new TestApp())
+            {
+                var main = app.Start();
+                string drive = Drive(app);
+                Send(app, main, "btnToHandyDataSyukin_Click", "F");
+                HandyDone(drive, "syukin", "2026/12/10", "0001=2750", "0004=28380");
+                Assert.Equal("2 件取り込みました|", TakeIn(app, main, "btnFromHandySyukin_Click", "F"));
+                Assert.Equal("1|2750|2026/12/10 0:00:00;2|0|;4|28380|2026/12/10 0:00:00;",
+                    Q(app, "select cstmid,集金額,集金日 from data where lastflag=1 and cstmid in (1,2,4) order by cstmid"));
+            }
+        }
+
+        [Fact]
+        public void CommentsSavedOnTheirScreensReachCommentUtf()
+        {
+            using (var app = new TestApp())
+            {
+                var main = app.Start();
+                app.When<FormCommentAll>(f =>
+                {
+                    TestApp.Get<TextBox>(f, "textBox1").Text = "年末は30日まで";
+                    TestApp.Click(f, "btnSave_Click");
+                    f.Close();
+                });
+                app.Run(() => TestApp.Click(main, "btnCommentAll_Click"));
+                app.When<FormCommentEach>(f =>
+                {
+                    TestApp.Get<ComboBox>(f, "comboBox1").SelectedIndex = Array.IndexOf(ConfOpt.cstmNums, "0001");
+                    TestApp.Get<TextBox>(f, "textBox1").Text = "ポストの横";
+                    TestApp.Click(f, "btnSave_Click");
+                    f.Close();
+                });
+                app.Run(() => TestApp.Click(main, "btnEachComment_Click"));
+                string drive = Drive(app);
+                Send(app, main, "btnToHandyData_Click", "F");
+                Assert.Equal("common\t 年末は30日まで\n0001\t ポストの横\n0002\t 犬に注意\n0004\t メーターは裏口横のボックス内\n",
+                    File.ReadAllText(Path.Combine(drive, "zlpg2onsn/data/comment.utf")).Replace("\r\n", "\n"));
+            }
+        }
+
+        [Fact]
+        public void AResultForAnUnknownCustomerIsListedNotTakenIn()
+        {
+            using (var app = new TestApp())
+            {
+                var main = app.Start();
+                string drive = Drive(app);
+                Send(app, main, "btnToHandyData_Click", "F");
+                HandyDone(drive, "kensin", "2026.12.20", "0003=2130");
+                Q(app, "delete from data where cstmid=3; delete from cstminfo where cstmid=3");
+                // 0001, 0002 and 0004 carry no newer reading, so nothing is taken in.
+                Assert.Equal("0 件取り込みました|0003", TakeIn(app, main, "btnFromHandy_Click", "F"));
+                Assert.Equal("0;", Q(app, "select count(*) from data where cstmid=3"));
+            }
+        }
+    }
+}
