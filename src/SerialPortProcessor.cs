@@ -84,6 +84,7 @@ namespace csSuido
                     try {
                         data = myPort.ReadLine();
                     } catch (Exception) {
+                        data = "";
                     }
                     if (data.Length > 0) {
                         DataReceived(data);  // コールバック呼び出し

@@ -204,5 +204,51 @@ namespace csSuido.Tests
                 Assert.Equal("0;", Q(app, "select count(*) from data where cstmid=3"));
             }
         }
+
+        [Fact]
+        public void ResultsSentOverBtAreTakenIn()
+        {
+            using (var app = new TestApp())
+            {
+                var main = app.Start();
+                string drive = Drive(app);
+                Send(app, main, "btnToHandyData_Click", "F");
+                HandyDone(drive, "kensin", "2026.12.20", "0001=1265", "0002=900/2375");
+                string pc = Path.Combine(app.Dir, "ttyPC"), dev = Path.Combine(app.Dir, "ttyHandy");
+                var socat = Process.Start("socat", "pty,raw,echo=0,link=" + pc + " pty,raw,echo=0,link=" + dev);
+                while (!File.Exists(pc) || !File.Exists(dev)) System.Threading.Thread.Sleep(50);
+                string result = null;
+                app.When<FormFromHandy>(f => f.BeginInvoke((Action)(() =>
+                {
+                    TestApp.Get<ComboBox>(f, "comboBox1").Text = "BT";
+                    TestApp.Get<ComboBox>(f, "comboBoxCom").Text = pc;
+                    TestApp.Click(f, "btnStart_Click");
+                    Handy(drive, "bt", dev);
+                    while (!TestApp.Get<Label>(f, "labelResult").Text.EndsWith("取り込みました")) Application.DoEvents();
+                    result = TestApp.Get<Label>(f, "labelResult").Text;
+                    f.Close();
+                })));
+                app.Run(() => TestApp.Click(main, "btnFromHandy_Click"));
+                socat.Kill();
+                Assert.Equal("2 件取り込みました", result);
+                Assert.Equal(Expected, Q(app, Latest));
+            }
+        }
+
+        [Fact]
+        public void DeletingOverTheLanEmptiesTheHandheldAndTheReceivedFolder()
+        {
+            using (var app = new TestApp())
+            {
+                var main = app.Start();
+                string dir = Path.Combine(app.Dir, "handy");
+                Directory.CreateDirectory(Path.Combine(dir, "zlpg2onsn/data"));
+                File.WriteAllText(Path.Combine(dir, "zlpg2onsn/data/0001"), "2026.12.20,1265.0");
+                Lan(app, dir);
+                app.Run(() => TestApp.Click(main, "btnDelZdata_Click"));
+                Assert.Empty(Directory.GetFiles(Path.Combine(dir, "zlpg2onsn/data")));
+                Assert.Empty(Directory.GetFiles(Path.Combine(app.Dir, "C:/0csSuido4onsen/dataFromHandy/data")));
+            }
+        }
     }
 }
