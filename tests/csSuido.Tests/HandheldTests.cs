@@ -21,9 +21,8 @@ namespace csSuido.Tests
 
         static Process Handy(params string[] args)
         {
-            var p = Process.Start(new ProcessStartInfo("mono", "\"" + handyExe + "\" " + string.Join(" ", args.Select(a => "\"" + a + "\"")))
+            return Process.Start(new ProcessStartInfo("mono", "\"" + handyExe + "\" " + string.Join(" ", args.Select(a => "\"" + a + "\"")))
             { UseShellExecute = false });
-            return p;
         }
 
         static void HandyDone(params string[] args)
@@ -51,16 +50,19 @@ namespace csSuido.Tests
             app.Run(() => TestApp.Click(main, button));
         }
 
-        /// <summary>Lets the stand-in in folder dir connect to FormLAN while it is shown.</summary>
-        static void Lan(TestApp app, string dir)
+        /// <summary>Lets the stand-in in folder dir connect to FormLAN while it is shown; returns the ranges it showed.</summary>
+        static string[] Lan(TestApp app, string dir)
         {
+            var shown = new string[1];
             app.When<FormLAN>(f =>
             {
+                shown[0] = TestApp.Get<Label>(f, "labelRange").Text;
                 var p = Handy(dir, "lan", TestApp.Get<int>(f, "port").ToString());
                 Assert.True(p.WaitForExit(60000));
                 while (TestApp.Get<Label>(f, "labelResult").Text.StartsWith("接続")) Application.DoEvents();
                 f.Close();
             });
+            return shown;
         }
 
         /// <summary>Opens FormFromHandy through the button, takes in from source, returns the result and list.</summary>
@@ -135,8 +137,9 @@ namespace csSuido.Tests
             {
                 var main = app.Start();
                 string dir = Path.Combine(app.Dir, "handy");
-                Lan(app, dir);
+                var shown = Lan(app, dir);
                 Send(app, main, "btnToHandyData_Click", "LAN");
+                Assert.Equal("顧客の範囲　1 ～ 4", shown[0]);
                 Assert.True(File.Exists(Path.Combine(dir, "zlpg2onsn/script/cstmzed/android")));
                 HandyDone(dir, "kensin", "2026.12.20", "0001=1265", "0002=900/2375");
                 Lan(app, dir);
@@ -248,6 +251,22 @@ namespace csSuido.Tests
                 app.Run(() => TestApp.Click(main, "btnDelZdata_Click"));
                 Assert.Empty(Directory.GetFiles(Path.Combine(dir, "zlpg2onsn/data")));
                 Assert.Empty(Directory.GetFiles(Path.Combine(app.Dir, "C:/0csSuido4onsen/dataFromHandy/data")));
+            }
+        }
+
+        [Fact]
+        public void RescueTakesInTheReadingsBackedUpByTheNextTransfer()
+        {
+            using (var app = new TestApp())
+            {
+                var main = app.Start();
+                string drive = Drive(app);
+                Send(app, main, "btnToHandyData_Click", "F");
+                HandyDone(drive, "kensin", "2026.12.20", "0001=1265", "0002=900/2375");
+                // The next transfer copies the keyed files to handyDataTmp before it overwrites them.
+                Send(app, main, "btnToHandyData_Click", "F");
+                Assert.Equal("2 件取り込みました|", TakeIn(app, main, "レスキューモードToolStripMenuItem_Click", "F"));
+                Assert.Equal(Expected, Q(app, Latest));
             }
         }
     }
