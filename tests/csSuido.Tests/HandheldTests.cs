@@ -19,17 +19,25 @@ namespace csSuido.Tests
         static readonly string handyExe = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory,
             "../../../../stubs/handy/bin", Path.GetFileName(AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/')), "handy.exe"));
 
+        /// <summary>Starts the main window after taking up what an earlier test's Application.Exit left queued.</summary>
+        static MainForm Start(TestApp app)
+        {
+            app.Run(Application.DoEvents);
+            return app.Start();
+        }
+
         static Process Handy(params string[] args)
         {
             return Process.Start(new ProcessStartInfo("mono", "\"" + handyExe + "\" " + string.Join(" ", args.Select(a => "\"" + a + "\"")))
-            { UseShellExecute = false });
+            { UseShellExecute = false, RedirectStandardError = true });
         }
 
         static void HandyDone(params string[] args)
         {
             var p = Handy(args);
+            string err = p.StandardError.ReadToEnd();
             Assert.True(p.WaitForExit(60000));
-            Assert.Equal(0, p.ExitCode);
+            Assert.True(p.ExitCode == 0, err);
         }
 
         // A screen that opens further screens is driven from its own message loop (BeginInvoke), where
@@ -119,7 +127,7 @@ namespace csSuido.Tests
         {
             using (var app = new TestApp())
             {
-                var main = app.Start();
+                var main = Start(app);
                 string drive = Drive(app);
                 Send(app, main, "btnToHandyData_Click", "F");
                 HandyDone(drive, "kensin", "2026.12.20", "0001=1265", "0002=900/2375");
@@ -135,7 +143,7 @@ namespace csSuido.Tests
         {
             using (var app = new TestApp())
             {
-                var main = app.Start();
+                var main = Start(app);
                 string dir = Path.Combine(app.Dir, "handy");
                 var shown = Lan(app, dir);
                 Send(app, main, "btnToHandyData_Click", "LAN");
@@ -154,7 +162,7 @@ namespace csSuido.Tests
         {
             using (var app = new TestApp())
             {
-                var main = app.Start();
+                var main = Start(app);
                 string drive = Drive(app);
                 Send(app, main, "btnToHandyDataSyukin_Click", "F");
                 HandyDone(drive, "syukin", "2026/12/10", "0001=2750", "0004=28380");
@@ -169,7 +177,7 @@ namespace csSuido.Tests
         {
             using (var app = new TestApp())
             {
-                var main = app.Start();
+                var main = Start(app);
                 app.When<FormCommentAll>(f =>
                 {
                     TestApp.Get<TextBox>(f, "textBox1").Text = "年末は30日まで";
@@ -197,7 +205,7 @@ namespace csSuido.Tests
         {
             using (var app = new TestApp())
             {
-                var main = app.Start();
+                var main = Start(app);
                 string drive = Drive(app);
                 Send(app, main, "btnToHandyData_Click", "F");
                 HandyDone(drive, "kensin", "2026.12.20", "0003=2130");
@@ -213,7 +221,7 @@ namespace csSuido.Tests
         {
             using (var app = new TestApp())
             {
-                var main = app.Start();
+                var main = Start(app);
                 string drive = Drive(app);
                 Send(app, main, "btnToHandyData_Click", "F");
                 HandyDone(drive, "kensin", "2026.12.20", "0001=1265", "0002=900/2375");
@@ -243,7 +251,7 @@ namespace csSuido.Tests
         {
             using (var app = new TestApp())
             {
-                var main = app.Start();
+                var main = Start(app);
                 string dir = Path.Combine(app.Dir, "handy");
                 Directory.CreateDirectory(Path.Combine(dir, "zlpg2onsn/data"));
                 File.WriteAllText(Path.Combine(dir, "zlpg2onsn/data/0001"), "2026.12.20,1265.0");
@@ -259,7 +267,7 @@ namespace csSuido.Tests
         {
             using (var app = new TestApp())
             {
-                var main = app.Start();
+                var main = Start(app);
                 string drive = Drive(app);
                 Send(app, main, "btnToHandyData_Click", "F");
                 HandyDone(drive, "kensin", "2026.12.20", "0001=1265", "0002=900/2375");
