@@ -836,7 +836,7 @@ namespace csSuido
                     string ryugo = "0";
                     string motiProperty = "0";
                     uf.Write(fmt, dtbl.Rows[preRank]["cstmid"]);
-                    uf.WriteLine(",{0},{1},{2},{3},{4},{5},{6},{7},{8},{9}",
+                    uf.WriteLine(",{0},{1},{2},{3},{4},{5},{6},{7},{8},{9},{10},{11}",
                         dtbl.Rows[preRank]["koza"],
                         dtbl.Rows[preRank]["rank"],
                         emi,
