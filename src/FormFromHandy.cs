@@ -123,7 +123,7 @@ namespace csSuido
                         if (d > DateTime.Today) {
                             d = d.AddYears(-1);
                         }
-                        if (fn.saveFromHandy(id, d.ToShortDateString(), gaku)) {
+                        if (fn.nyukin(id, false, d.ToShortDateString(), gaku)) {
                             cnt++;
                         }
                     }

@@ -102,7 +102,7 @@ namespace csSuido {
             dgvReset();
         }
 
-        internal void readCstmData() {
+        private void readCstmData() {
             // The customer number is the text before the first colon of the combo entry, and must
             // appear in ConfOpt.cstmNums.
             String[] arrCitem = comboBox1.Text.Split(':');
@@ -362,7 +362,7 @@ namespace csSuido {
             return true;
         }
 
-        internal void btnUpdateCstmData_Click(object sender, EventArgs e) {
+        private void btnUpdateCstmData_Click(object sender, EventArgs e) {
             if (!readflag) { return; }
             // Recalculating first makes the saved balance match the current text boxes, even if
             // the calculate button was never pressed.

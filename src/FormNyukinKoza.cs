@@ -57,11 +57,7 @@ namespace csSuido
             {
                 foreach (DataRow r in dt.Rows)
                 {
-                    f.Controls.Find("comboBox1", true)[0].Text = String.Format(ConfOpt.cstmidFmt, r["cstmid"]);
-                    f.readCstmData();
-                    f.Controls.Find(koza ? "tBxTrns" : "tBxCol", true)[0].Text = r["nyukin_plan"].ToString();
-                    f.Controls.Find(koza ? "tBxTrnsDate" : "tBxColDate", true)[0].Text = date.ToShortDateString();
-                    f.btnUpdateCstmData_Click(f, EventArgs.Empty);
+                    f.nyukin(String.Format(ConfOpt.cstmidFmt, r["cstmid"]), koza, date.ToShortDateString(), int.Parse(r["nyukin_plan"].ToString()));
                     total += int.Parse(r["nyukin_plan"].ToString());
                 }
             }
