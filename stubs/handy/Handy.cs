@@ -1,4 +1,4 @@
-// STAND-IN for the handheld (the Android app ken.quanetra), for tests and trials only; it is not
+// STAND-IN for the handheld (the Android app), for tests and trials only; it is not
 // the real device. It keeps its storage in a folder laid out as the device's drive
 // (<dir>/zlpg2onsn/data and <dir>/zlpg2onsn/script/cstmzed) and plays the person who keys in
 // readings and collections: it writes only the values given on its command line, invents none.
