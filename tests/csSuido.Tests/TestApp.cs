@@ -50,7 +50,7 @@ namespace csSuido.Tests
             {
                 timer = new System.Windows.Forms.Timer { Interval = 50 };
                 timer.Tick += (s, e) => Poll();
-                Application.ThreadException += (s, e) => handlerError = handlerError ?? e.Exception;
+                Application.ThreadException += OnThreadException;
                 timer.Start();
             });
         }
@@ -95,6 +95,11 @@ namespace csSuido.Tests
         public void When<T>(Action<T> a) where T : Form
         {
             handlers.Add(new KeyValuePair<Type, Action<Form>>(typeof(T), f => a((T)f)));
+        }
+
+        void OnThreadException(object sender, ThreadExceptionEventArgs e)
+        {
+            handlerError = handlerError ?? e.Exception;
         }
 
         void Poll()
@@ -160,6 +165,7 @@ namespace csSuido.Tests
             Run(() =>
             {
                 timer.Stop();
+                Application.ThreadException -= OnThreadException;
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
                 // Drops the quit message Application.Exit (menu 終了) leaves, which would end the next test's first dialog at once.
                 Application.DoEvents();
