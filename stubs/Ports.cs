@@ -1,7 +1,7 @@
-// Stand-in for System.IO.Ports.SerialPort: Mono's SerialPort.Open fails on a pseudo-terminal
-// (its DTR/RTS ioctl is not supported there), and the BT line here is one end of a socat pty
-// pair. It opens the port name as a file and offers what SerialPortProcessor and
-// FormToHandyData use. Lines end with "\n", in ASCII, as in the real class's defaults.
+// Stand-in for System.IO.Ports.SerialPort: Mono's SerialPort.Open sets up a real tty (its DTR/RTS
+// ioctl fails even on a pseudo-terminal), and the BT line here is a named pipe. It opens the port
+// name as a file and offers what SerialPortProcessor and FormToHandyData use. Lines end with "\n",
+// in ASCII, as in the real class's defaults.
 using System.Text;
 
 namespace System.IO.Ports

@@ -225,22 +225,22 @@ namespace csSuido.Tests
                 string drive = Drive(app);
                 Send(app, main, "btnToHandyData_Click", "F");
                 HandyDone(drive, "kensin", "2026.12.20", "0001=1265", "0002=900/2375");
-                string pc = Path.Combine(app.Dir, "ttyPC"), dev = Path.Combine(app.Dir, "ttyHandy");
-                var socat = Process.Start("socat", "pty,raw,echo=0,link=" + pc + " pty,raw,echo=0,link=" + dev);
-                while (!File.Exists(pc) || !File.Exists(dev)) System.Threading.Thread.Sleep(50);
+                // The BT line is a named pipe: the handheld writes into it, the COM port reads it.
+                string line = Path.Combine(app.Dir, "bt");
+                Process.Start("mkfifo", "\"" + line + "\"").WaitForExit();
                 string result = null;
                 app.When<FormFromHandy>(f => f.BeginInvoke((Action)(() =>
                 {
                     TestApp.Get<ComboBox>(f, "comboBox1").Text = "BT";
-                    TestApp.Get<ComboBox>(f, "comboBoxCom").Text = pc;
+                    TestApp.Get<ComboBox>(f, "comboBoxCom").Text = line;
                     TestApp.Click(f, "btnStart_Click");
-                    Handy(drive, "bt", dev);
-                    while (!TestApp.Get<Label>(f, "labelResult").Text.EndsWith("取り込みました")) Application.DoEvents();
+                    Handy(drive, "bt", line);
+                    var until = DateTime.Now.AddMinutes(1);
+                    while (!TestApp.Get<Label>(f, "labelResult").Text.EndsWith("取り込みました") && DateTime.Now < until) Application.DoEvents();
                     result = TestApp.Get<Label>(f, "labelResult").Text;
                     f.Close();
                 })));
                 app.Run(() => TestApp.Click(main, "btnFromHandy_Click"));
-                socat.Kill();
                 Assert.Equal("2 件取り込みました", result);
                 Assert.Equal(Expected, Q(app, Latest));
             }
