@@ -43,14 +43,16 @@ namespace System.IO.Ports
                     if (pending == null) {
                         pending = fs.ReadAsync(buf, 0, buf.Length);
                     }
-                    while (!pending.Wait(100)) {
+                    while (Threading.Tasks.Task.WaitAny(new Threading.Tasks.Task[] { pending }, 100) < 0) {
                         if (fs == null) {
                             throw new IOException();
                         }
                     }
-                    len = pending.Result;
-                    pos = 0;
+                    // A failed read throws here once; the next call reads again.
+                    Threading.Tasks.Task<int> read = pending;
                     pending = null;
+                    len = read.Result;
+                    pos = 0;
                     if (len == 0) {
                         throw new IOException();
                     }
