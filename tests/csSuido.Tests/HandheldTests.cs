@@ -67,7 +67,8 @@ namespace csSuido.Tests
                 shown[0] = TestApp.Get<Label>(f, "labelRange").Text;
                 var p = Handy(dir, "lan", TestApp.Get<int>(f, "port").ToString());
                 Assert.True(p.WaitForExit(60000));
-                while (TestApp.Get<Label>(f, "labelResult").Text.StartsWith("接続")) Application.DoEvents();
+                var until = DateTime.Now.AddMinutes(1);
+                while (TestApp.Get<Label>(f, "labelResult").Text.StartsWith("接続") && DateTime.Now < until) Application.DoEvents();
                 f.Close();
             });
             return shown;
