@@ -1,17 +1,20 @@
-// Stand-in for System.IO.Ports.SerialPort: Mono's SerialPort.Open sets up a real tty (its DTR/RTS
-// ioctl fails even on a pseudo-terminal), and the BT line here is a named pipe. It opens the port
-// name as a file and offers what SerialPortProcessor and FormToHandyData use. Lines end with "\n",
+// Stand-in for System.IO.Ports.SerialPort: Mono's SerialPort.Open fails on a pseudo-terminal
+// (its DTR/RTS ioctl is not supported there), and the BT line here is one end of a socat pty
+// pair. It opens the port name as a file and offers what SerialPortProcessor and
+// FormToHandyData use. Lines end with "\n",
 // in ASCII, as in the real class's defaults.
 using System.Text;
+using Mono.Unix;
+using Mono.Unix.Native;
 
 namespace System.IO.Ports
 {
     public class SerialPort
     {
-        private FileStream fs;
+        private UnixStream line;
+        private readonly object gate = new object();
         private byte[] buf = new byte[4096];
         private int pos, len;
-        private Threading.Tasks.Task<int> pending;
 
         public string PortName { get; }
 
@@ -25,50 +28,52 @@ namespace System.IO.Ports
             return new string[0];
         }
 
-        public bool IsOpen => fs != null;
+        public bool IsOpen => line != null;
 
         public void Open()
         {
-            fs = new FileStream(PortName, FileMode.Open, FileAccess.ReadWrite);
+            int fd = Syscall.open(PortName, OpenFlags.O_RDWR | OpenFlags.O_NOCTTY);
+            if (fd < 0) {
+                throw new IOException(PortName + ": " + Stdlib.GetLastError());
+            }
+            line = new UnixStream(fd, true);
         }
 
-        // Reads in the background and waits in short steps, so that Close from another thread ends
-        // a ReadLine that is waiting (closing the file alone does not wake a blocked read). At the
-        // end of the stream (the peer hung up) or after Close it throws, as the real class does.
+        // Waits for data in short polls and reads only what has come, under the lock Close takes:
+        // Close from another thread ends a waiting ReadLine, and no read is left on a closed line.
+        // At the end of the stream (the peer hung up) or after Close it throws, as the real class does.
         public string ReadLine()
         {
-            StringBuilder line = new StringBuilder();
+            StringBuilder text = new StringBuilder();
             while (true) {
-                if (pos == len) {
-                    if (pending == null) {
-                        pending = fs.ReadAsync(buf, 0, buf.Length);
-                    }
-                    while (Threading.Tasks.Task.WaitAny(new Threading.Tasks.Task[] { pending }, 100) < 0) {
-                        if (fs == null) {
+                while (pos == len) {
+                    lock (gate) {
+                        if (line == null) {
                             throw new IOException();
                         }
-                    }
-                    // A failed read throws here once; the next call reads again.
-                    Threading.Tasks.Task<int> read = pending;
-                    pending = null;
-                    len = read.Result;
-                    pos = 0;
-                    if (len == 0) {
-                        throw new IOException();
+                        Pollfd[] wait = { new Pollfd { fd = line.Handle, events = PollEvents.POLLIN } };
+                        if (Syscall.poll(wait, 100) > 0) {
+                            len = line.Read(buf, 0, buf.Length);
+                            pos = 0;
+                            if (len == 0) {
+                                throw new IOException();
+                            }
+                        }
                     }
                 }
                 char c = (char)buf[pos++];
                 if (c == '\n') {
-                    return line.ToString();
+                    return text.ToString();
                 }
-                line.Append(c);
+                text.Append(c);
             }
         }
 
         public void Write(byte[] buffer, int offset, int count)
         {
-            fs.Write(buffer, offset, count);
-            fs.Flush();
+            lock (gate) {
+                line.Write(buffer, offset, count);
+            }
         }
 
         public void WriteLine(string text)
@@ -79,9 +84,10 @@ namespace System.IO.Ports
 
         public void Close()
         {
-            FileStream f = fs;
-            fs = null;
-            f?.Dispose();
+            lock (gate) {
+                line?.Close();
+                line = null;
+            }
         }
     }
 }

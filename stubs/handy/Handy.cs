@@ -7,7 +7,7 @@
 //                                        (one "name?base64" line each, then "end?"), store what comes back
 //                                        ("android" into script/cstmzed, "delZdata?" deletes the data files)
 //   mono handy.exe <dir> bt <tty>        send the result files the same way over a serial line
-//                                        (e.g. a named pipe made by mkfifo)
+//                                        (e.g. one end of a socat pty pair)
 //   mono handy.exe <dir> kensin <yyyy.MM.dd> <id>=<reading>[/<hot-spring reading>] ...
 //                                        key in readings; usage and charges are worked out as the device
 //                                        does, from the previous reading and the rate tables it was sent

@@ -58,6 +58,13 @@ namespace csSuido.Tests
             app.Run(() => TestApp.Click(main, button));
         }
 
+        /// <summary>Runs the screen's messages until done, for a minute at most, so a lost result fails one test only.</summary>
+        static void WaitFor(Func<bool> done)
+        {
+            var until = DateTime.Now.AddMinutes(1);
+            while (!done() && DateTime.Now < until) Application.DoEvents();
+        }
+
         /// <summary>Lets the stand-in in folder dir connect to FormLAN while it is shown; returns the ranges it showed.</summary>
         static string[] Lan(TestApp app, string dir)
         {
@@ -67,8 +74,7 @@ namespace csSuido.Tests
                 shown[0] = TestApp.Get<Label>(f, "labelRange").Text;
                 var p = Handy(dir, "lan", TestApp.Get<int>(f, "port").ToString());
                 Assert.True(p.WaitForExit(60000));
-                var until = DateTime.Now.AddMinutes(1);
-                while (TestApp.Get<Label>(f, "labelResult").Text.StartsWith("接続") && DateTime.Now < until) Application.DoEvents();
+                WaitFor(() => !TestApp.Get<Label>(f, "labelResult").Text.StartsWith("接続"));
                 f.Close();
             });
             return shown;
@@ -226,22 +232,22 @@ namespace csSuido.Tests
                 string drive = Drive(app);
                 Send(app, main, "btnToHandyData_Click", "F");
                 HandyDone(drive, "kensin", "2026.12.20", "0001=1265", "0002=900/2375");
-                // The BT line is a named pipe: the handheld writes into it, the COM port reads it.
-                string line = Path.Combine(app.Dir, "bt");
-                Process.Start("mkfifo", "\"" + line + "\"").WaitForExit();
+                string pc = Path.Combine(app.Dir, "ttyPC"), dev = Path.Combine(app.Dir, "ttyHandy");
+                var socat = Process.Start("socat", "pty,raw,echo=0,link=" + pc + " pty,raw,echo=0,link=" + dev);
+                while (!File.Exists(pc) || !File.Exists(dev)) System.Threading.Thread.Sleep(50);
                 string result = null;
                 app.When<FormFromHandy>(f => f.BeginInvoke((Action)(() =>
                 {
                     TestApp.Get<ComboBox>(f, "comboBox1").Text = "BT";
-                    TestApp.Get<ComboBox>(f, "comboBoxCom").Text = line;
+                    TestApp.Get<ComboBox>(f, "comboBoxCom").Text = pc;
                     TestApp.Click(f, "btnStart_Click");
-                    Handy(drive, "bt", line);
-                    var until = DateTime.Now.AddMinutes(1);
-                    while (!TestApp.Get<Label>(f, "labelResult").Text.EndsWith("取り込みました") && DateTime.Now < until) Application.DoEvents();
+                    Handy(drive, "bt", dev);
+                    WaitFor(() => TestApp.Get<Label>(f, "labelResult").Text.EndsWith("取り込みました"));
                     result = TestApp.Get<Label>(f, "labelResult").Text;
                     f.Close();
                 })));
                 app.Run(() => TestApp.Click(main, "btnFromHandy_Click"));
+                socat.Kill();
                 Assert.Equal("2 件取り込みました", result);
                 Assert.Equal(Expected, Q(app, Latest));
             }

@@ -65,11 +65,12 @@ namespace csSuido.Tests
         static void Sqlite(string db, string sql)
         {
             var p = Process.Start(new ProcessStartInfo("sqlite3", "\"" + db + "\"")
-            { RedirectStandardInput = true, UseShellExecute = false });
+            { RedirectStandardInput = true, RedirectStandardError = true, UseShellExecute = false });
             p.StandardInput.Write(File.ReadAllText(Path.Combine(repo, "src", "sql", sql)));
             p.StandardInput.Close();
+            string err = p.StandardError.ReadToEnd();
             p.WaitForExit();
-            Assert.Equal(0, p.ExitCode);
+            Assert.True(p.ExitCode == 0, err);
         }
 
         /// <summary>Runs the action on the UI thread and waits for it.</summary>
