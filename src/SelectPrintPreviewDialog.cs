@@ -1,3 +1,4 @@
+using System;
 using System.Drawing.Printing;
 using System.Windows.Forms;
 
@@ -13,6 +14,7 @@ namespace csSuido
         public int FromPage = 0;
         public int ToPage = 0;
         public bool AutoClose = false;
+        private PrintController printController;
 
         public SelectPrintPreviewDialog()
         {
@@ -31,6 +33,20 @@ namespace csSuido
                     strip.Items.Insert(0, new ToolStripButton(null, print.Image, (s, e) => selectPages()) { ToolTipText = "印刷" });
                 }
             }
+        }
+
+        // Mono のプレビューは Document の PrintController をプレビュー用のままにするので、
+        // 閉じるときに元へ戻す（呼び出し側の Print() が印刷し、次のプレビューも描ける）
+        protected override void OnLoad(EventArgs e)
+        {
+            printController = Document.PrintController;
+            base.OnLoad(e);
+        }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            Document.PrintController = printController;
+            base.OnFormClosed(e);
         }
 
         private void selectPages()

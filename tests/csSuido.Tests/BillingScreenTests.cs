@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.Drawing.Printing;
 using System.Linq;
 using System.Windows.Forms;
@@ -42,6 +43,15 @@ namespace csSuido.Tests
             });
         }
 
+        /// <summary>The ids of the CUPS jobs listed by lpstat (which: all or completed).</summary>
+        static string[] Jobs(string which)
+        {
+            var p = Process.Start(new ProcessStartInfo("lpstat", "-W " + which + " -o") { RedirectStandardOutput = true, UseShellExecute = false });
+            string o = p.StandardOutput.ReadToEnd();
+            p.WaitForExit();
+            return o.Split('\n').Where(l => l.Trim() != "").Select(l => l.Split(' ')[0]).ToArray();
+        }
+
         static void Set(Form f, string box, string text)
         {
             TestApp.Get<Control>(f, box).Text = text;
@@ -54,6 +64,7 @@ namespace csSuido.Tests
             {
                 var main = app.Start();
                 int pages = -1;
+                string[] before = Jobs("all");
                 Drive<FormBill>(app, f =>
                 {
                     app.When<SelectPrintPreviewDialog>(d =>
@@ -69,6 +80,11 @@ namespace csSuido.Tests
                 });
                 Open(app, main, "btnBill_Click");
                 Assert.Equal(3, pages);
+                // The print after the preview is one job on the default CUPS printer, and it completes.
+                string job = Assert.Single(Jobs("all").Except(before));
+                var deadline = DateTime.Now.AddMinutes(1);
+                while (!Jobs("completed").Contains(job) && DateTime.Now < deadline) System.Threading.Thread.Sleep(200);
+                Assert.Contains(job, Jobs("completed"));
                 Assert.Equal("0,0", Latest(app, 1, "請求発行済,領収発行済"));
                 Assert.Equal("1,0", Latest(app, 2, "請求発行済,領収発行済"));
                 Assert.Equal("1,0", Latest(app, 4, "請求発行済,領収発行済"));
