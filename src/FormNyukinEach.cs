@@ -349,11 +349,11 @@ namespace csSuido {
                 return false;
             }
             // The remaining balance is the previous balance plus the latest record's charges,
-            // minus the transfer amount; the collected amount is parsed but not subtracted here.
+            // minus the collected and the transfer amounts (前月残＋料金＋他－集金額－振替額＝差引残).
             // The charge fields still hold the values parsed from the last history row, since the
             // read loop overwrites them on every row. Example: previous balance 1200, charges 3000
             // and 500, transfer 4000 give 700.
-            zan2 = zan + kihon + tyoka + ryosuiki + kihonOn + tyokaOn + ryosuikiOn + kyoeki + haisui - trnsGaku;
+            zan2 = zan + kihon + tyoka + ryosuiki + kihonOn + tyokaOn + ryosuikiOn + kyoeki + haisui - syukinGaku - trnsGaku;
             // The planned amount is always overwritten with the new balance, so any value typed
             // into its box before calculating is replaced.
             nyukinPlan = zan2;

@@ -174,8 +174,9 @@ namespace csSuido.Tests
                 Send(app, main, "btnToHandyDataSyukin_Click", "F");
                 HandyDone(drive, "syukin", "2026/12/10", "0001=2750", "0004=28380");
                 Assert.Equal("2 件取り込みました|", TakeIn(app, main, "btnFromHandySyukin_Click", "F"));
-                Assert.Equal("1|2750|2026/12/10 0:00:00;2|0|;4|28380|2026/12/10 0:00:00;",
-                    Q(app, "select cstmid,集金額,集金日 from data where lastflag=1 and cstmid in (1,2,4) order by cstmid"));
+                // Each collection lowers the balance and the planned payment by its amount.
+                Assert.Equal("1|2750|2026/12/10 0:00:00|0|0;2|0||10470|10470;4|28380|2026/12/10 0:00:00|0|0;",
+                    Q(app, "select cstmid,集金額,集金日,差引残,nyukin_plan from data where lastflag=1 and cstmid in (1,2,4) order by cstmid"));
             }
         }
 
