@@ -26,6 +26,7 @@ namespace csSuido
             dataGridView1.Columns["id"].ReadOnly = true;
             // 0番は集金なので変更しない
             dataGridView1.Rows[0].ReadOnly = true;
+            dataGridView1.AutoResizeColumns();
         }
 
         // 追加：idは行位置と同じ連番なので、次の番号は行数

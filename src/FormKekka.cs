@@ -82,6 +82,7 @@ namespace csSuido
                     int.Parse(FdRecord.Get(r, FdRecord.Amount, FdRecord.AmountLen)).ToString("N0"),
                     code + " " + FdRecord.kekkaWords[int.Parse(code)]);
             }
+            dataGridView1.AutoResizeColumns();
         }
 
         private void btnPrint_Click(object sender, EventArgs e)

@@ -38,6 +38,7 @@ namespace csSuido
                 dataGridView1.Rows.Add(String.Format(ConfOpt.cstmidFmt, r["cstmid"]), r["name"], String.Format("{0:N0}", zan));
             }
             labelTotal.Text = String.Format("{0} 件　合計 {1:N0} 円", dt.Rows.Count, total);
+            dataGridView1.AutoResizeColumns();
         }
 
         private void buttonClose_Click(object sender, EventArgs e)

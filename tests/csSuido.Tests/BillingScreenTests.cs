@@ -119,16 +119,24 @@ namespace csSuido.Tests
             {
                 var main = app.Start();
                 string total = null;
-                int rows = 0;
+                int rows = 0, right = 0, client = 0, width = 0, widest = 0;
                 Drive<FormZanList>(app, f =>
                 {
                     total = TestApp.Get<Label>(f, "labelTotal").Text;
-                    rows = TestApp.Get<DataGridView>(f, "dataGridView1").Rows.Count;
+                    var g = TestApp.Get<DataGridView>(f, "dataGridView1");
+                    rows = g.Rows.Count;
+                    // The balance column as the form shows it, against its widest value in the font its cells are drawn with.
+                    right = g.Columns.Cast<DataGridViewColumn>().Take(3).Sum(c => c.Width);
+                    client = g.ClientSize.Width;
+                    width = g.Columns[2].Width;
+                    widest = g.Rows.Cast<DataGridViewRow>().Max(r => TextRenderer.MeasureText((string)r.Cells[2].FormattedValue, r.Cells[2].InheritedStyle.Font).Width);
                 });
                 Open(app, main, "btnZanList_Click");
                 // 2750 + 10470 + 3630 + 28380
                 Assert.Equal("4 件　合計 45,230 円", total);
                 Assert.Equal(4, rows);
+                Assert.True(right <= client && width >= widest,
+                    "差引残 ends at " + right + " in a grid " + client + " wide, is " + width + " wide for a value " + widest + " wide");
             }
         }
 
