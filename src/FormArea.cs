@@ -48,8 +48,9 @@ namespace csSuido {
                 textBoxName.Text = DbFunc.reader["name"].ToString();
                 DbFunc.reader.Close();
             }
-            // Focus starts on the number box in both modes.
-            textBoxNum.Focus();
+            // Focus starts on the number box in both modes; Focus() does nothing before the form
+            // is shown, so it is made the active control.
+            ActiveControl = textBoxNum;
         }
 
         private void buttonClose_Click(object sender, EventArgs e) {

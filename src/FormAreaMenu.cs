@@ -85,13 +85,17 @@ namespace csSuido {
             }
             // The new id is the current count, e.g. with 12 rows (ids 0..11) the new district gets
             // 12.
-            new FormArea("sinki", areaList.Count) { Font = this.Font }.ShowDialog();
+            using(FormArea f = new FormArea("sinki", areaList.Count) { Font = this.Font }) f.ShowDialog();
             // Reloads after the dialog closes, whether or not it saved.
             updateAreaList();
         }
         private void btnMod_Click(object sender, EventArgs e) {
+            // An empty list has no current cell, so there is nothing to change.
+            if(dataGridView1.CurrentCell == null) {
+                return;
+            }
             int ownID = decideAreaNum();
-            new FormArea("henko", ownID) { Font = this.Font }.ShowDialog();
+            using(FormArea f = new FormArea("henko", ownID) { Font = this.Font }) f.ShowDialog();
             updateAreaList();
         }
         /// <summary>
@@ -102,14 +106,17 @@ namespace csSuido {
         }
 
         private void btnDel_Click(object sender, EventArgs e) {
+            // With no listed rows there is nothing to delete; the hidden negative ids stay.
+            if(areaList.Count == 0) {
+                return;
+            }
             DialogYesNo dialog = new DialogYesNo("末尾の項目を削除しますか");
             dialog.ShowDialog();
             DialogResult ret = dialog.DialogResult;
             if(ret != DialogResult.Yes) {
                 return;
             }
-            // Removes the highest id, count - 1, e.g. id 11 when 12 rows exist; with no rows this
-            // is -1.
+            // Removes the highest id, count - 1, e.g. id 11 when 12 rows exist.
             DbFunc.cmd.CommandText = string.Format("delete from Tarea where id={0}",areaList.Count-1);
             DbFunc.cmd.ExecuteNonQuery();
             updateAreaList();

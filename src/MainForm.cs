@@ -131,10 +131,10 @@ namespace csSuido
             if (!mut.WaitOne(0, false))
             {
                 MessageBox.Show("すでに起動しています");
-                // Close() does not end this handler. The database open, cleanup deletes and
-                // font-file read below still run for the second instance, so any step added here
-                // must tolerate that.
+                // Close() does not end this handler, so it returns: the second instance opens
+                // no database and runs no cleanup deletes.
                 Close();
+                return;
             }
 
             // If the database cannot be opened, Load returns before the license check, the
@@ -460,6 +460,7 @@ namespace csSuido
             FormFromHandy form = new FormFromHandy("kensin");
             form.Font = this.Font;
             form.ShowDialog();
+            form.Dispose();
             DbFunc.close3();
             DbFunc.close();
         }
@@ -838,10 +839,11 @@ namespace csSuido
                 return;
             }
             string s = textBox1.Text.Trim();
-            // A blank search returns with the connection opened above still open. Opening is done
+            // A blank search closes the connection opened above and returns. Opening is done
             // before the empty check.
             if (s == "")
             {
+                DbFunc.close();
                 return;
             }
             listBox1.Items.Clear();
@@ -921,6 +923,7 @@ namespace csSuido
             FormFromHandy form = new FormFromHandy("rescue");
             form.Font = this.Font;
             form.ShowDialog();
+            form.Dispose();
             DbFunc.close3();
             DbFunc.close();
         }
@@ -934,6 +937,7 @@ namespace csSuido
             FormKekka form = new FormKekka();
             form.Font = this.Font;
             form.ShowDialog();
+            form.Dispose();
             DbFunc.close();
         }
 
@@ -946,6 +950,7 @@ namespace csSuido
             FormKekka form = new FormKekka("import");
             form.Font = this.Font;
             form.ShowDialog();
+            form.Dispose();
             DbFunc.close();
         }
 
@@ -958,6 +963,7 @@ namespace csSuido
             FormAreaMenu form = new FormAreaMenu();
             form.Font = this.Font;
             form.ShowDialog();
+            form.Dispose();
             DbFunc.close();
         }
 

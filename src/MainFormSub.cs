@@ -59,7 +59,8 @@ namespace csSuido
                         + "Mode=Share Exclusive;";
                     jet.CompactDatabase(cn1, cn2);
                     
-                    System.Data.OleDb.OleDbConnection cn22 = new System.Data.OleDb.OleDbConnection(cn2);
+                    // The exclusive connection is closed by using even when the statement fails.
+                    using (System.Data.OleDb.OleDbConnection cn22 = new System.Data.OleDb.OleDbConnection(cn2)) {
                     System.Data.OleDb.OleDbCommand cmd22 = cn22.CreateCommand();
                     // Jet accepts ALTER DATABASE PASSWORD only on an exclusive connection, which
                     // is why cn2 carries Mode=Share Exclusive.
@@ -67,6 +68,7 @@ namespace csSuido
                     cn22.Open();
                     cmd22.ExecuteNonQuery();
                     cn22.Close();
+                    }
                     
                     // The live data file is overwritten only after compaction and the password
                     // step succeed. Any exception before this point leaves it unchanged.

@@ -75,35 +75,39 @@ namespace csSuido
             DbFunc.cmd.Parameters.AddWithValue("?", cstm);
             DbFunc.reader = DbFunc.cmd.ExecuteReader();
             DbFunc.cmd.Parameters.Clear();
-            // The result of Read is not checked. For an unknown cstmid, the next field access
-            // throws.
-            DbFunc.reader.Read();
-            ret.cstmid = int.Parse(DbFunc.reader["cstmid"].ToString());
+            // The reader is closed in finally, also when a field access below throws.
+            try {
+                // The result of Read is not checked. For an unknown cstmid, the next field access
+                // throws.
+                DbFunc.reader.Read();
+                ret.cstmid = int.Parse(DbFunc.reader["cstmid"].ToString());
 
-            // A cast rather than ToString, so a DBNull name throws InvalidCastException.
-            ret.name = (string)DbFunc.reader["name"];
-            ret.tel = DbFunc.reader["tel"].ToString();
-            ret.memo1 = DbFunc.reader["memo1"].ToString();
-            ret.jzip = DbFunc.reader["jzip"].ToString();
-            ret.addr12 = DbFunc.reader["addr12"].ToString();
-            ret.addr3 = DbFunc.reader["addr3"].ToString();
-            ret.meterNo = DbFunc.reader["meterNo"].ToString();
-            ret.meterNoOnsen = DbFunc.reader["meterNoOnsen"].ToString();
+                // A cast rather than ToString, so a DBNull name throws InvalidCastException.
+                ret.name = (string)DbFunc.reader["name"];
+                ret.tel = DbFunc.reader["tel"].ToString();
+                ret.memo1 = DbFunc.reader["memo1"].ToString();
+                ret.jzip = DbFunc.reader["jzip"].ToString();
+                ret.addr12 = DbFunc.reader["addr12"].ToString();
+                ret.addr3 = DbFunc.reader["addr3"].ToString();
+                ret.meterNo = DbFunc.reader["meterNo"].ToString();
+                ret.meterNoOnsen = DbFunc.reader["meterNoOnsen"].ToString();
 
-            int.TryParse(DbFunc.reader["koza"].ToString(), out ret.koza);
-            int.TryParse(DbFunc.reader["noday"].ToString(), out ret.noday);
-            int.TryParse(DbFunc.reader["rank"].ToString(), out ret.rank);
-            int.TryParse(DbFunc.reader["rank2"].ToString(), out ret.rank2);
-            int.TryParse(DbFunc.reader["rankOnsen"].ToString(), out ret.rankOnsen);
+                int.TryParse(DbFunc.reader["koza"].ToString(), out ret.koza);
+                int.TryParse(DbFunc.reader["noday"].ToString(), out ret.noday);
+                int.TryParse(DbFunc.reader["rank"].ToString(), out ret.rank);
+                int.TryParse(DbFunc.reader["rank2"].ToString(), out ret.rank2);
+                int.TryParse(DbFunc.reader["rankOnsen"].ToString(), out ret.rankOnsen);
 
-            int.TryParse(DbFunc.reader["nyukin_plan_month"].ToString(), out ret.nyukinNextMonth);
-            int.TryParse(DbFunc.reader["kyoeki"].ToString(), out ret.kyoeki);
-            int.TryParse(DbFunc.reader["haisui"].ToString(), out ret.haisui);
+                int.TryParse(DbFunc.reader["nyukin_plan_month"].ToString(), out ret.nyukinNextMonth);
+                int.TryParse(DbFunc.reader["kyoeki"].ToString(), out ret.kyoeki);
+                int.TryParse(DbFunc.reader["haisui"].ToString(), out ret.haisui);
 
-            ret.k_name = DbFunc.reader["k_name"].ToString();
-            ret.kana = DbFunc.reader["kana"].ToString();
-            ret.k_num = DbFunc.reader["k_num"].ToString();
-            DbFunc.reader.Close();
+                ret.k_name = DbFunc.reader["k_name"].ToString();
+                ret.kana = DbFunc.reader["kana"].ToString();
+                ret.k_num = DbFunc.reader["k_num"].ToString();
+            } finally {
+                DbFunc.reader.Close();
+            }
 
             // 料金種別が正しいかどうか
 

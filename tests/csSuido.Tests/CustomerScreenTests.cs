@@ -284,5 +284,20 @@ namespace csSuido.Tests
                 Assert.Equal(1, Scalar(app, "select count(*) from pre_jusyo2 where city=0 and code=4 and jusyo='岐阜県さつき市新町'"));
             }
         }
+
+        [Fact]
+        public void EmptyAreaListChangesAndDeletesNothing()
+        {
+            using (var app = new TestApp())
+            {
+                var main = app.Start();
+                Scalar(app, "delete from Tarea");
+                Scalar(app, "insert into Tarea (id,headnum,name) values (-1,0,'未設定')");
+                app.When<DialogYesNo>(d => d.DialogResult = DialogResult.Yes);
+                Drive<FormAreaMenu>(app, f => { TestApp.Click(f, "btnMod_Click"); TestApp.Click(f, "btnDel_Click"); });
+                Open(app, main, "btnAreaReg_Click");
+                Assert.Equal(1, Scalar(app, "select count(*) from Tarea where id=-1"));
+            }
+        }
     }
 }
