@@ -297,10 +297,12 @@ namespace csSuido
 						e.Graphics.DrawString(dtbl.Rows[pos]["gesui"].ToString().PadLeft(8), fnt_pr10, Brushes.Black, col_p, line_x);
 
 						int tmpsum = 0;
-						// int.Parse throws on an empty or non-numeric charge. The CSV export uses
-						// TryParse instead, which treats such a value as 0.
-						tmpsum += int.Parse(dtbl.Rows[pos]["料金"].ToString());
-						tmpsum += int.Parse(dtbl.Rows[pos]["gesui"].ToString());
+						int num = 0;
+						// As in the CSV export, an empty or non-numeric charge counts as 0.
+						int.TryParse(dtbl.Rows[pos]["料金"].ToString(), out num);
+						tmpsum += num;
+						int.TryParse(dtbl.Rows[pos]["gesui"].ToString(), out num);
+						tmpsum += num;
 
 						e.Graphics.DrawString(tmpsum.ToString().PadLeft(8), fnt_pr10, Brushes.Black, col_q, line_x);
 
@@ -347,7 +349,8 @@ namespace csSuido
                     // off.
                     e.Graphics.DrawLine(new System.Drawing.Pen(System.Drawing.Color.Black), col_l, ytop, col_z, ytop);
                     line_x = 0;
-                    e.HasMorePages = true;
+                    // Another page only when rows are left inside the range.
+                    e.HasMorePages = pos < dtbl.Rows.Count && pos < endPos;
                     return;
                 }
             }

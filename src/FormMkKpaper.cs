@@ -200,9 +200,10 @@ namespace csSuido {
 
                 pos++;
                 counter++;
-                // After the last row, this leaves the loop without setting HasMorePages, which
-                // ends the job. No blank page is added even if the last page is exactly full.
-                if (pos == dt.Rows.Count) {
+                // After the last row, or the last row of the chosen pages, this leaves the loop
+                // without setting HasMorePages, which ends the job. No blank page is added even if
+                // the last page is exactly full.
+                if (pos == dt.Rows.Count || pos >= endPos) {
                     break;
                 }
                 // When a page fills up, this returns with HasMorePages set. The next PrintPage

@@ -339,8 +339,11 @@ namespace csSuido {
             if (tBxNyukinPlan.Text == "") {
                 tBxNyukinPlan.Text = "0";
             }
-            syukinGaku = Int32.Parse(tBxCol.Text);
-            trnsGaku = Int32.Parse(tBxTrns.Text);
+            // A non-numeric amount stops the calculation, as an invalid date does.
+            if (!Int32.TryParse(tBxCol.Text, out syukinGaku) || !Int32.TryParse(tBxTrns.Text, out trnsGaku)) {
+                MessageBox.Show("金額の入力ミスです");
+                return false;
+            }
 
             // rowNum is the number of history rows read; a single row is treated as a customer
             // registered but never metered, and no calculation is made.

@@ -276,8 +276,11 @@ namespace csSuido.Tests
                 Dictionary<string, string> before = null, after = null;
                 Drive<FormNyukinEach>(app, f =>
                 {
-                    Sql("DELETE FROM data WHERE cstmid=1 AND lastflag=0");
                     before = Latest(1);
+                    Read(f, "0001");
+                    TestApp.Get<TextBox>(f, "tBxCol").Text = "2,750";
+                    TestApp.Click(f, "btnUpdateCstmData_Click");
+                    Sql("DELETE FROM data WHERE cstmid=1 AND lastflag=0");
                     Read(f, "0001");
                     TestApp.Get<TextBox>(f, "tBxCol").Text = "2750";
                     TestApp.Click(f, "btnUpdateCstmData_Click");
@@ -285,6 +288,7 @@ namespace csSuido.Tests
                 });
                 Open(app, main, "btnNyukinEach_Click");
                 Assert.Equal(before, after);
+                Assert.Contains("金額の入力ミスです", app.Messages);
                 Assert.Contains("入金処理を行なえません", string.Join("|", app.Messages));
             }
         }
