@@ -308,6 +308,8 @@ namespace csSuido
             this.tBxCstm6.Name = "tBxCstm6";
             this.tBxCstm6.Size = new System.Drawing.Size(98, 23);
             this.tBxCstm6.TabIndex = 7;
+            this.tBxCstm6.KeyDown += new System.Windows.Forms.KeyEventHandler(this.tBxCstm1_KeyDown);
+            this.tBxCstm6.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox1_KeyPress);
             // 
             // tBxCstm5
             // 

@@ -69,12 +69,12 @@ namespace csSuido
             }
             // COMポート検出
             string[] ports = System.IO.Ports.SerialPort.GetPortNames();//System.IO.Ports
-            // Only port names longer than four characters are added. If the fifth character is a
+            // Port names of four or more characters are added. If the fifth character is a
             // digit, five characters are kept ("COM12" stays "COM12"). Otherwise four are kept,
             // which drops any trailing text after a one-digit port such as "COM3".
             for (int i = 0; i < ports.Length; i++) {
-                if (ports[i].Length > 4) {
-                    if (ports[i][4] >= '0' && ports[i][4] <= '9') {
+                if (ports[i].Length >= 4) {
+                    if (ports[i].Length > 4 && ports[i][4] >= '0' && ports[i][4] <= '9') {
                         ports[i] = ports[i].Substring(0, 5);
                     } else {
                         ports[i] = ports[i].Substring(0, 4);
@@ -465,6 +465,7 @@ namespace csSuido
                         allclear = "cancel";
                         break;
                 }
+                d4allclear.Dispose();
                 if (allclear == "cancel") {
                     return;
                 }
@@ -491,7 +492,7 @@ namespace csSuido
             mksetting4android();
             int total = mkdata4handy(allclear);
             // mkdata4handy returns the number of customer records written, 0 when nothing matched,
-            // or -1 when it stopped on an undefined rate type.
+            // or -1 when it stopped on an undefined rate type or a file it could not write.
             if (total == 0) {
                 MessageBox.Show("\n\n\n　　　該当するデータはありませんでした。　　　\n\n\n");
             } else if (total != -1) {
@@ -767,7 +768,8 @@ namespace csSuido
                 uf.WriteLine("{0}", this.modelocal);
 
             } catch (Exception iex6) {
-
+                MessageBox.Show("データの転送に失敗しました\n\n" + iex6.Message);
+                return -1;
             } finally {
                 if (uf != null) {
                     uf.Close();
@@ -796,7 +798,8 @@ namespace csSuido
                         uf.WriteLine("\t " + "{0}", dtbl.Rows[preRank]["comment"]);
                     }
                 } catch (Exception iex7) {
-
+                    MessageBox.Show("データの転送に失敗しました\n\n" + iex7.Message);
+                    return -1;
                 } finally {
                     if (uf != null) {
                         uf.Close();
@@ -851,7 +854,8 @@ namespace csSuido
                         dtbl.Rows[preRank]["rankOnsen"]);
                 }
             } catch (Exception iex8) {
-
+                MessageBox.Show("データの転送に失敗しました\n\n" + iex8.Message);
+                return -1;
             } finally {
                 if (uf != null) {
                     uf.Close();
@@ -869,7 +873,8 @@ namespace csSuido
                     uf.WriteLine(",{0}", dtbl.Rows[preRank]["name"].ToString().Replace(',', '、'));
                 }
             } catch (Exception iex9) {
-
+                MessageBox.Show("データの転送に失敗しました\n\n" + iex9.Message);
+                return -1;
             } finally {
                 if (uf != null) {
                     uf.Close();
@@ -891,7 +896,8 @@ namespace csSuido
                     uf.WriteLine(":{0} {1}", furi, dtbl.Rows[preRank]["name"].ToString().Replace(',', '、'));
                 }
             } catch (Exception iex9) {
-
+                MessageBox.Show("データの転送に失敗しました\n\n" + iex9.Message);
+                return -1;
             } finally {
                 if (uf != null) {
                     uf.Close();
@@ -906,7 +912,8 @@ namespace csSuido
                 this.tmpFile = this.zDrive + this.handyDataDir + "otherItem.utf";
                 uf = new StreamWriter(this.tmpFile, false, new System.Text.UTF8Encoding(false));
             } catch (Exception iex20) {
-
+                MessageBox.Show("データの転送に失敗しました\n\n" + iex20.Message);
+                return -1;
             } finally {
                 if (uf != null) {
                     uf.Close();
@@ -1043,7 +1050,8 @@ namespace csSuido
                     uf = new StreamWriter(this.zDrive + this.handyDataDir + tmpFileName, false, System.Text.Encoding.Default);
                     uf.WriteLine(string.Join(",", arr));
                 } catch (Exception ex12) {
-
+                    MessageBox.Show("データの転送に失敗しました\n\n" + ex12.Message);
+                    return -1;
                 } finally {
                     if (uf != null) {
                         uf.Close();

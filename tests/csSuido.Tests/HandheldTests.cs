@@ -146,6 +146,25 @@ namespace csSuido.Tests
         }
 
         [Fact]
+        public void AFileTheDriveCannotTakeStopsTheTransferWithAMessage()
+        {
+            using (var app = new TestApp())
+            {
+                var main = Start(app);
+                string data = Path.Combine(Drive(app), "zlpg2onsn/data");
+                // A folder where a file goes fails its write: first the customer list, then a record.
+                Directory.CreateDirectory(Path.Combine(data, "cstmlist.utf"));
+                Send(app, main, "btnToHandyData_Click", "F");
+                Directory.Delete(Path.Combine(data, "cstmlist.utf"));
+                File.Delete(Path.Combine(data, "0002"));
+                Directory.CreateDirectory(Path.Combine(data, "0002"));
+                Send(app, main, "btnToHandyData_Click", "F");
+                Assert.Equal(2, app.Messages.Count(m => m.StartsWith("データの転送に失敗しました")));
+                Assert.DoesNotContain(app.Messages, m => m.Contains("転送しました"));
+            }
+        }
+
+        [Fact]
         public void ReadingsKeyedAfterALanTransferComeBackWithTheNextTransfer()
         {
             using (var app = new TestApp())
