@@ -351,9 +351,12 @@ namespace csSuido
                     line_x = 0;
                     // Another page only when rows are left inside the range.
                     e.HasMorePages = pos < dtbl.Rows.Count && pos < endPos;
-                    return;
+                    break;
                 }
             }
+            fnt_pr9.Dispose();
+            fnt_pr10.Dispose();
+            fnt_pr11.Dispose();
         }
 
         private void printDocument1_BeginPrint(object sender, PrintEventArgs e)

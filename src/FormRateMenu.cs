@@ -379,6 +379,8 @@ namespace csSuido
             for (int i = 1; i < 10; i++)
                 e.Graphics.DrawLine(Pens.Black, st_x + xx + (xsp) * i, st_y + gSep, st_x + xx + (xsp) * i, st_y + (やまY + 2) * gSep);
             e.Graphics.DrawLine(Pens.Black, st_x + やまX, st_y + gSep, st_x + やまX, st_y + (やまY + 2) * gSep);
+            Gothic.Dispose();
+            Mincho.Dispose();
         }
 
         /// <summary>
