@@ -112,8 +112,7 @@ namespace csSuido {
             }
             DialogYesNo dialog = new DialogYesNo("末尾の項目を削除しますか");
             dialog.ShowDialog();
-            DialogResult ret = dialog.DialogResult;
-            if(ret != DialogResult.Yes) {
+            if(dialog.DialogResult != DialogResult.Yes) {
                 return;
             }
             // Removes the highest id, count - 1, e.g. id 11 when 12 rows exist.

@@ -399,11 +399,11 @@ namespace csSuido
         // wrapped in # delimiters.
         DbFunc.cmd.CommandText = "UPDATE data "
           + " set 交換日温泉=#" + mcDate
-          + "# ,前検針日4chng温泉 =#" + pkdate // 0
-          + "# ,旧前指針温泉 = " + oldPmeter.ToString() // 1
-          + " ,旧指針温泉=" + oldMeter.ToString()  // 2
-          + " ,新指針温泉=" + newMeter.ToString()  // 3
-          + " ,旧消費量温泉 =" + syohi // 5
+          + "# ,前検針日4chng温泉 =#" + pkdate
+          + "# ,旧前指針温泉 = " + oldPmeter.ToString()
+          + " ,旧指針温泉=" + oldMeter.ToString()
+          + " ,新指針温泉=" + newMeter.ToString()
+          + " ,旧消費量温泉 =" + syohi
           + " ,chngOnsen ='" + "chngOnsen" + "'" // メータ交換していることがわかる
           + " WHERE lastflag=1 AND cstmid=" + cstm;
         DbFunc.cmd.ExecuteNonQuery();

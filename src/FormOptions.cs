@@ -85,16 +85,14 @@ namespace csSuido
             }
 
             Yes = true;
-            int ID;
             // The parsed numbers are thrown away. The row stores the box text, and parsing follows
             // the current culture.
-            if (Int32.TryParse(jpostTextBox.Text, out ID) == false) Yes = false;
-            if (Int32.TryParse(plan_daysTextBox.Text, out ID) == false) Yes = false;
-            if (Int32.TryParse(nengo_kanzanTextBox.Text, out ID) == false) Yes = false;
-            if (Int32.TryParse(per_pointTextBox.Text, out ID) == false) Yes = false;
-            double DKG;
-            if (Double.TryParse(yobi_zan_of_ipponTextBox.Text, out DKG) == false) Yes = false;
-            if (Double.TryParse(taxTextBox.Text, out DKG) == false) Yes = false;
+            if (Int32.TryParse(jpostTextBox.Text, out _) == false) Yes = false;
+            if (Int32.TryParse(plan_daysTextBox.Text, out _) == false) Yes = false;
+            if (Int32.TryParse(nengo_kanzanTextBox.Text, out _) == false) Yes = false;
+            if (Int32.TryParse(per_pointTextBox.Text, out _) == false) Yes = false;
+            if (Double.TryParse(yobi_zan_of_ipponTextBox.Text, out _) == false) Yes = false;
+            if (Double.TryParse(taxTextBox.Text, out _) == false) Yes = false;
             if (Yes == false)
             {
                 MessageBox.Show("数値に入力ミスがあります");

@@ -67,8 +67,8 @@ namespace csSuido
             this.textBoxY1.Name = "textBoxY1";
             this.textBoxY1.Size = new System.Drawing.Size(557, 23);
             this.textBoxY1.TabIndex = 0;
-            this.textBoxY1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBoxAlp02_KeyDown);
-            this.textBoxY1.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBoxAlp02_KeyPress);
+            this.textBoxY1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBoxYago_KeyDown);
+            this.textBoxY1.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBoxYago_KeyPress);
             //
             // textBoxY2
             //
@@ -78,8 +78,8 @@ namespace csSuido
             this.textBoxY2.Name = "textBoxY2";
             this.textBoxY2.Size = new System.Drawing.Size(557, 26);
             this.textBoxY2.TabIndex = 1;
-            this.textBoxY2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBoxAlp02_KeyDown);
-            this.textBoxY2.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBoxAlp02_KeyPress);
+            this.textBoxY2.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBoxYago_KeyDown);
+            this.textBoxY2.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBoxYago_KeyPress);
             //
             // textBoxY3
             //
@@ -88,8 +88,8 @@ namespace csSuido
             this.textBoxY3.Name = "textBoxY3";
             this.textBoxY3.Size = new System.Drawing.Size(557, 23);
             this.textBoxY3.TabIndex = 2;
-            this.textBoxY3.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBoxAlp02_KeyDown);
-            this.textBoxY3.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBoxAlp02_KeyPress);
+            this.textBoxY3.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBoxYago_KeyDown);
+            this.textBoxY3.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBoxYago_KeyPress);
             //
             // textBoxY4
             //
@@ -98,8 +98,8 @@ namespace csSuido
             this.textBoxY4.Name = "textBoxY4";
             this.textBoxY4.Size = new System.Drawing.Size(557, 23);
             this.textBoxY4.TabIndex = 3;
-            this.textBoxY4.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBoxAlp02_KeyDown);
-            this.textBoxY4.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBoxAlp02_KeyPress);
+            this.textBoxY4.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBoxYago_KeyDown);
+            this.textBoxY4.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBoxYago_KeyPress);
             //
             // textBoxY5
             //
@@ -108,8 +108,8 @@ namespace csSuido
             this.textBoxY5.Name = "textBoxY5";
             this.textBoxY5.Size = new System.Drawing.Size(557, 23);
             this.textBoxY5.TabIndex = 4;
-            this.textBoxY5.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBoxAlp02_KeyDown);
-            this.textBoxY5.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBoxAlp02_KeyPress);
+            this.textBoxY5.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBoxYago_KeyDown);
+            this.textBoxY5.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBoxYago_KeyPress);
             //
             // label60
             //

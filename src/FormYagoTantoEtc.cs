@@ -13,8 +13,7 @@ namespace csSuido
             InitializeComponent();
             // Slot 0 stays null so indexes 1 to 5 match ConfOpt.yago[i] and the columns yago1 to
             // yago5; loops must start at 1.
-            TextBox[] ary1 = { null, textBoxY1, textBoxY2, textBoxY3, textBoxY4, textBoxY5 };
-            this.aryTYago = ary1;
+            this.aryTYago = new TextBox[] { null, textBoxY1, textBoxY2, textBoxY3, textBoxY4, textBoxY5 };
             for (int i = 1; i < 6; i++)
             {
                 aryTYago[i].Text = ConfOpt.yago[i];
@@ -96,7 +95,7 @@ namespace csSuido
             }
         }
 
-        private void textBoxAlp02_KeyDown(object sender, KeyEventArgs e)
+        private void textBoxYago_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -104,7 +103,7 @@ namespace csSuido
             }
         }
 
-        private void textBoxAlp02_KeyPress(object sender, KeyPressEventArgs e)
+        private void textBoxYago_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (e.KeyChar == '\r')
             {

@@ -20,15 +20,15 @@ namespace csSuido
         public static Margins mrgns;
         public static Margins hardMrgns;
         public static Margins prtMrgns;
-        public static float fwd = (float)22.8;
+        public static float fwd = 22.8f;
 
         public MainForm()
         {
             InitializeComponent();
-            InitializeMarginsHard();
+            InitializeMargins();
         }
 
-        private void InitializeMarginsHard()
+        private void InitializeMargins()
         {
             prtMrgns = new Margins();
             hardMrgns = new Margins();
@@ -147,11 +147,11 @@ namespace csSuido
             LicenseCheck.checkOk();
             if (LicenseCheck.ok)
             {
-                this.Text = String.Format("水道検針管理 正式版 ");
+                this.Text = "水道検針管理 正式版 ";
             }
             else
             {
-                this.Text = String.Format("水道検針管理 体験版 ");
+                this.Text = "水道検針管理 体験版 ";
             }
 
             // Table checks run before the option and rate loads, which read from those tables.

@@ -43,8 +43,7 @@ namespace csSuido
 
         public static Rectangle rct(float x1, float y1, float len, float hgh) {
 
-            Rectangle r1 = new Rectangle((int)x1, (int)y1, (int)len, (int)hgh);
-            return r1;
+            return new Rectangle((int)x1, (int)y1, (int)len, (int)hgh);
 
         }
         /// <summary>
