@@ -182,7 +182,6 @@ namespace csSuido
             col_v = e.Graphics.MeasureString("12345678", fnt_pr10).Width + col_u;
             col_w = e.Graphics.MeasureString("12345678", fnt_pr10).Width + col_v;
             float col_z = col_w;
-            float col_AAA = e.Graphics.MeasureString("10.2", fnt_pr10).Width;
 
             float apos = 15;
 
@@ -451,14 +450,14 @@ namespace csSuido
 				sw.Write(dtbl.Rows[l]["料金"].ToString());sw.Write(",");
 				sw.Write(dtbl.Rows[l]["gesui"].ToString());sw.Write(",");
 				int num = 0;
-				int suum = 0;
+				int tmpsum = 0;
 				// A blank or bad value counts as 0 in the total instead of throwing.
 				int.TryParse(dtbl.Rows[l]["料金"].ToString(), out num);
-				suum += num;
+				tmpsum += num;
 				int.TryParse(dtbl.Rows[l]["gesui"].ToString(), out num);
-				suum += num;
+				tmpsum += num;
 
-				sw.Write(suum);sw.Write(",");
+				sw.Write(tmpsum);sw.Write(",");
 				if(dtbl.Rows[l]["集金日"].ToString() != "")
 				{
 					sw.Write(dtbl.Rows[l]["集金日"].ToString().Substring(0, 10));

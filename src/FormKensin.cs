@@ -721,8 +721,7 @@ namespace csSuido
 
 
             dlg.ShowDialog();
-            DialogResult result = dlg.DialogResult;
-            if (result != DialogResult.Yes) return;
+            if (dlg.DialogResult != DialogResult.Yes) return;
 
             if (deleteLastData())
             {
@@ -759,11 +758,11 @@ namespace csSuido
                 DbFunc.cmd.CommandText = "SELECT max(検針日) FROM data WHERE cstmid=" + cstm;
                 DbFunc.reader = DbFunc.cmd.ExecuteReader();
                 DbFunc.reader.Read();
-                string if1 = DbFunc.reader[0].ToString().Substring(0, 10);
+                string maxKdate = DbFunc.reader[0].ToString().Substring(0, 10);
                 DbFunc.reader.Close();
                 // Sorting chng in descending order puts a "chng" row ahead of others on the same
                 // date, so that row is the one chosen.
-                DbFunc.cmd.CommandText = $"SELECT 検針日,chng FROM data WHERE cstmid={cstm} AND 検針日=#{if1}# ORDER BY chng desc;";
+                DbFunc.cmd.CommandText = $"SELECT 検針日,chng FROM data WHERE cstmid={cstm} AND 検針日=#{maxKdate}# ORDER BY chng desc;";
                 DbFunc.reader = DbFunc.cmd.ExecuteReader();
                 DbFunc.reader.Read();
                 string d = DbFunc.reader[0].ToString().Substring(0, 10);
@@ -971,14 +970,14 @@ namespace csSuido
                 // in the box.
                 syohiOnsen = 0;
                 int.TryParse(tBxSyohiOnsen.Text, out syohiOnsen);
-                var sum = syohi + syohiOnsen;
+                var syohiSum = syohi + syohiOnsen;
                 //入力欄の更新
                 tBxTyokaOnsen.Text = CalcRateOnsen.calcRate(ci.rankOnsen, syohiOnsen).ToString();
                 tBxKihonRyokinOnsen.Text = CalcRateOnsen.get_kihon(ci.rankOnsen).ToString();
                 tBxLeaseOnsen.Text = CalcRateOnsen.get_ryosuiki(ci.rankOnsen).ToString();
                 // The sewer charge goes to a hidden box only. gesuiRyokin, which saveCstmData
                 // stores, is never set from it in this form.
-                tBxRyokinGesui.Text = CalcRate2.calcRate(ci.rank2, sum).ToString();
+                tBxRyokinGesui.Text = CalcRate2.calcRate(ci.rank2, syohiSum).ToString();
 
                 tBxMeterOnsen.ReadOnly = true;
                 tBxKihonRyokinOnsen.ReadOnly = false;

@@ -137,8 +137,8 @@ namespace csSuido {
 
                 // The result of this branch is not used; the grid shows the transfer date and
                 // amount in its payment columns.
-                if (dtbl.Rows[i]["集金日"].ToString() != "") { String sTmp1 = (string)dtbl.Rows[i]["集金日"].ToString().Substring(0, (10)); }
-                if (dtbl.Rows[i]["振替日"].ToString() == "") { sTmp = ""; } else { sTmp = (string)dtbl.Rows[i]["振替日"].ToString().Substring(0, (10)); }
+                if (dtbl.Rows[i]["集金日"].ToString() != "") { String sTmp1 = dtbl.Rows[i]["集金日"].ToString().Substring(0, 10); }
+                if (dtbl.Rows[i]["振替日"].ToString() == "") { sTmp = ""; } else { sTmp = dtbl.Rows[i]["振替日"].ToString().Substring(0, 10); }
 
                 Int32 _ryokin = 0;
                 // TryParse leaves the field at 0 for an empty or non-numeric cell, so a blank
@@ -183,41 +183,41 @@ namespace csSuido {
             dataGridView1.FirstDisplayedScrollingRowIndex = rowNum - 1;
             // All fields below are taken from the newest row, which is the one a later save
             // updates.
-            int i2 = dtbl.Rows.Count - 1;
+            int lastRow = dtbl.Rows.Count - 1;
             try {
-                syukinDate = (string)dtbl.Rows[i2]["集金日"].ToString();
+                syukinDate = dtbl.Rows[lastRow]["集金日"].ToString();
             } catch {
                 syukinDate = "";
             }
             try {
-                trnsDate = (string)dtbl.Rows[i2]["振替日"].ToString();
+                trnsDate = dtbl.Rows[lastRow]["振替日"].ToString();
             } catch {
                 trnsDate = "";
             }
-            if (dtbl.Rows[i2]["前月残"].ToString() == "") {
+            if (dtbl.Rows[lastRow]["前月残"].ToString() == "") {
                 zan = 0;
             } else {
-                zan = Int32.Parse(dtbl.Rows[i2]["前月残"].ToString());
+                zan = Int32.Parse(dtbl.Rows[lastRow]["前月残"].ToString());
             }
-            if (dtbl.Rows[i2]["差引残"].ToString() == "") {
+            if (dtbl.Rows[lastRow]["差引残"].ToString() == "") {
                 zan2 = 0;
             } else {
-                zan2 = Int32.Parse(dtbl.Rows[i2]["差引残"].ToString());
+                zan2 = Int32.Parse(dtbl.Rows[lastRow]["差引残"].ToString());
             }
-            if (dtbl.Rows[i2]["集金額"].ToString() == "") {
+            if (dtbl.Rows[lastRow]["集金額"].ToString() == "") {
                 syukinGaku = 0;
             } else {
-                syukinGaku = Int32.Parse(dtbl.Rows[i2]["集金額"].ToString());
+                syukinGaku = Int32.Parse(dtbl.Rows[lastRow]["集金額"].ToString());
             }
-            if (dtbl.Rows[i2]["振替額"].ToString() == "") {
+            if (dtbl.Rows[lastRow]["振替額"].ToString() == "") {
                 trnsGaku = 0;
             } else {
-                trnsGaku = Int32.Parse(dtbl.Rows[i2]["振替額"].ToString());
+                trnsGaku = Int32.Parse(dtbl.Rows[lastRow]["振替額"].ToString());
             }
-            if (dtbl.Rows[i2]["nyukin_plan"].ToString() == "") {
+            if (dtbl.Rows[lastRow]["nyukin_plan"].ToString() == "") {
                 nyukinPlan = 0;
             } else {
-                nyukinPlan = Int32.Parse(dtbl.Rows[i2]["nyukin_plan"].ToString());
+                nyukinPlan = Int32.Parse(dtbl.Rows[lastRow]["nyukin_plan"].ToString());
             }
             // With no stored collection date, today's date is proposed only when ci.koza is 0;
             // otherwise the field stays empty.

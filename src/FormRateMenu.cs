@@ -331,7 +331,7 @@ namespace csSuido
             // Substring(0,10) throws if the date text is shorter than ten characters.
             var rankname = dtbl.Rows[rnknum]["料金種別"].ToString();
             var kaiteiF = dtbl.Rows[rnknum]["改定年月日"].ToString().Substring(0,10);
-            var Gothic = new Font("ＭＳ 明朝",13);
+            var ftStd = new Font("ＭＳ 明朝",13);
             var Mincho = new Font("ＭＳ 明朝", 11);
             var st_x0 = 50;
             var st_y0 = 18;
@@ -341,8 +341,8 @@ namespace csSuido
             var rank = rnknum.ToString();
             var sbuf = "";
             var datanum = 0;
-            var やまY = 51;
-            var やまX = 662;
+            var lineCount = 51;
+            var pageWide = 662;
             var xx = 33;
             var xsp = 63;
             var formatstr = "{0,3}{1,9}{2,9}{3,9}{4,9}{5,9}{6,9}{7,9}{8,9}{9,9}{10,9}";
@@ -350,36 +350,36 @@ namespace csSuido
             // used for the vertical lines below.
             formatstr = "{0,3}{1,8}{2,8}{3,8}{4,8}{5,8}{6,8}{7,8}{8,8}{9,8}{10,8}";
 
-            e.Graphics.DrawString(rankname, Gothic, Brushes.Black, st_x0, st_y0 - 3);
-            e.Graphics.DrawString(kaiteiF + " 改定", Mincho, Brushes.Black, st_x0 + やまX - 125, st_y0);
+            e.Graphics.DrawString(rankname, ftStd, Brushes.Black, st_x0, st_y0 - 3);
+            e.Graphics.DrawString(kaiteiF + " 改定", Mincho, Brushes.Black, st_x0 + pageWide - 125, st_y0);
             // The header shows the step fractions scaled by by10, so with by10 = 10 it reads 0 1 2
             // ... 9.
             var tmpstr = string.Format(formatstr, "", 0.0 * by10, 0.1 * by10, 0.2 * by10, 0.3 * by10, 0.4 * by10, 0.5 * by10, 0.6 * by10, 0.7 * by10, 0.8 * by10, 0.9 * by10);
             e.Graphics.DrawString(tmpstr, Mincho, Brushes.Black, st_x0, st_y0 + gSep);
-            e.Graphics.DrawLine(Pens.Black, st_x, st_y + gSep, st_x + やまX, st_y + gSep);
+            e.Graphics.DrawLine(Pens.Black, st_x, st_y + gSep, st_x + pageWide, st_y + gSep);
             // Row 0 is the title and row 1 the header line, so data starts at row 2.
             datanum = 2;
 
             // Draws 51 rows all on one page; with gSep = 20 the grid reaches st_y + 53 * 20 =
             // 1075.
-            for (double i = 0; i < やまY; i += 1)
+            for (double i = 0; i < lineCount; i += 1)
             {
                 sbuf = string.Format(formatstr, i * by10, CalcRate.calcRate(rank, (i * by10)), CalcRate.calcRate(rank, (i + 0.1) * by10), CalcRate.calcRate(rank, (i + 0.2) * by10), CalcRate.calcRate(rank, (i + 0.3) * by10),
                     CalcRate.calcRate(rank, (i + 0.4) * by10), CalcRate.calcRate(rank, (i + 0.5) * by10), CalcRate.calcRate(rank, (i + 0.6) * by10), CalcRate.calcRate(rank, (i + 0.7) * by10),
                     CalcRate.calcRate(rank, (i + 0.8) * by10), CalcRate.calcRate(rank, (i + 0.9) * by10));
                 e.Graphics.DrawString(sbuf, Mincho, Brushes.Black, st_x0, st_y0 + datanum * gSep);
-                e.Graphics.DrawLine(Pens.Black, st_x, st_y + datanum * gSep, st_x + やまX, st_y + datanum * gSep);
+                e.Graphics.DrawLine(Pens.Black, st_x, st_y + datanum * gSep, st_x + pageWide, st_y + datanum * gSep);
                 datanum++;
             }
             // Closes the grid: bottom border, left border, the line after the amount column (xx
-            // wide) and nine separators 63 apart, then the right border at やまX.
-            e.Graphics.DrawLine(Pens.Black, st_x, st_y + (やまY + 2) * gSep, st_x + やまX, st_y + (やまY + 2) * gSep);
-            e.Graphics.DrawLine(Pens.Black, st_x, st_y + gSep, st_x, st_y + (やまY + 2) * gSep);
-            e.Graphics.DrawLine(Pens.Black, st_x + xx, st_y + gSep, st_x + xx, st_y + (やまY + 2) * gSep);
+            // wide) and nine separators 63 apart, then the right border at pageWide.
+            e.Graphics.DrawLine(Pens.Black, st_x, st_y + (lineCount + 2) * gSep, st_x + pageWide, st_y + (lineCount + 2) * gSep);
+            e.Graphics.DrawLine(Pens.Black, st_x, st_y + gSep, st_x, st_y + (lineCount + 2) * gSep);
+            e.Graphics.DrawLine(Pens.Black, st_x + xx, st_y + gSep, st_x + xx, st_y + (lineCount + 2) * gSep);
             for (int i = 1; i < 10; i++)
-                e.Graphics.DrawLine(Pens.Black, st_x + xx + (xsp) * i, st_y + gSep, st_x + xx + (xsp) * i, st_y + (やまY + 2) * gSep);
-            e.Graphics.DrawLine(Pens.Black, st_x + やまX, st_y + gSep, st_x + やまX, st_y + (やまY + 2) * gSep);
-            Gothic.Dispose();
+                e.Graphics.DrawLine(Pens.Black, st_x + xx + (xsp) * i, st_y + gSep, st_x + xx + (xsp) * i, st_y + (lineCount + 2) * gSep);
+            e.Graphics.DrawLine(Pens.Black, st_x + pageWide, st_y + gSep, st_x + pageWide, st_y + (lineCount + 2) * gSep);
+            ftStd.Dispose();
             Mincho.Dispose();
         }
 
@@ -435,7 +435,7 @@ namespace csSuido
             this.panel4 = new System.Windows.Forms.Panel();
             this.printPreviewDialog1 = new System.Windows.Forms.PrintPreviewDialog();
 
-            (this.dataGridView1 as System.ComponentModel.ISupportInitialize).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).BeginInit();
             this.panel1.SuspendLayout();
             this.panel2.SuspendLayout();
             this.SuspendLayout();
@@ -624,7 +624,7 @@ namespace csSuido
             this.Name = "FormRateMenu";
             this.Text = "FormRateMenu";
             this.Load += new System.EventHandler(this.FormRateMenu_Load);
-            (this.dataGridView1 as System.ComponentModel.ISupportInitialize).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).EndInit();
             this.panel1.ResumeLayout(false);
             this.panel2.ResumeLayout(false);
             this.panel2.PerformLayout();

@@ -160,9 +160,9 @@ namespace csSuido
 			try {
 				// The file is overwritten each time and encoded as Shift_JIS.
 				sw = new StreamWriter(csvFile, false, System.Text.Encoding.GetEncoding("Shift_JIS"));
-				int floor = 1;
+				int by10 = 1;
 				if (kizami == 1) {
-					floor = 10;
+					by10 = 10;
 				}
 				string snum = rnknum.ToString();
 				sw.WriteLine(rankname);
@@ -170,12 +170,12 @@ namespace csSuido
 				// the steps are 0.1, covering 0 to 199.9. With kizami 1 every value is scaled by
 				// 10, covering 0 to 1999.
 				for (int i = 0; i < (maxX + 1) * 10; i++) {
-					sw.Write((i * floor).ToString() + ",");
+					sw.Write((i * by10).ToString() + ",");
 					// Adding 0.1 in doubles nine times leaves j at 0.8999999999999999, which is
 					// still below 0.9, so each row gets ten charge columns. Changing the bound or
 					// the step can change the column count.
 					for (double j = 0; j < 0.9; j += 0.1) {
-						sw.Write(string.Format("{0,7},", CalcRate2.calcRate(snum, (i + j) * floor)));
+						sw.Write(string.Format("{0,7},", CalcRate2.calcRate(snum, (i + j) * by10)));
 					}
 					sw.WriteLine();
 				}
@@ -329,9 +329,7 @@ namespace csSuido
 				0.5 * by10, 0.6 * by10, 0.7 * by10, 0.8 * by10, 0.9 * by10);
 			e.Graphics.DrawString(wrk, f2, Brushes.Black, naiwaku_left, naiwaku_top + yl);
 
-			// The rule under the heading is drawn at 20, which equals yl. Both must change
-			// together.
-			e.Graphics.DrawLine(new Pen(Color.Black), onajii_left, onajii_top + 20, onajii_left + TblWidth, onajii_top + 20);
+			e.Graphics.DrawLine(new Pen(Color.Black), onajii_left, onajii_top + yl, onajii_left + TblWidth, onajii_top + yl);
 			jj = 2;
 			for (double i = 0; i < maxX; i++) {
 				wrk = string.Format(fmt2, i * by10,
