@@ -444,9 +444,7 @@ namespace csSuido
             // earlier transfer go along with this one.
             if (this.byLAN) {
                 string[] files = Directory.GetFiles(ConfOpt.workdir + "/dataToHandy");
-                string tmpFile;
-                foreach (string tmpStr in files) {
-                    tmpFile = tmpStr;
+                foreach (string tmpFile in files) {
                     System.IO.File.Delete(tmpFile);
                 }
             } else {
@@ -727,24 +725,24 @@ namespace csSuido
             DbFunc.createAdapter(sqlcmd);
             DbFunc.adpt.Fill(this.dtbl);
 
-            int preRank = 0;
+            int row = 0;
             this.al = new ArrayList();
             // A rank with no Mryokinsyubetu row leaves the reader with no current row. Reading the
             // column then throws, and that exception is what puts the rank into al.
-            for (preRank = 0; preRank < dtbl.Rows.Count; preRank++) {
-                DbFunc.cmd.CommandText = "select 料金種別 from Mryokinsyubetu where rank=" + dtbl.Rows[preRank]["rank"];
+            for (row = 0; row < dtbl.Rows.Count; row++) {
+                DbFunc.cmd.CommandText = "select 料金種別 from Mryokinsyubetu where rank=" + dtbl.Rows[row]["rank"];
                 DbFunc.reader = DbFunc.cmd.ExecuteReader();
                 DbFunc.reader.Read();
 
                 try {
                     DbFunc.reader["料金種別"].ToString();
                 } catch (Exception) {
-                    this.al.Add(dtbl.Rows[preRank]["rank"].ToString());
+                    this.al.Add(dtbl.Rows[row]["rank"].ToString());
                 }
                 DbFunc.reader.Close();
             }
             string alrank = "";
-            preRank = 0;
+            row = 0;
             foreach(string s in al) {
                 DbFunc.cmd.CommandText = "select cstmid,name from cstminfo where cstmid>0 and  " + cstmrange + " and  rank=" + s + " order by kensinjun, cstmid ";
                 DbFunc.reader = DbFunc.cmd.ExecuteReader();
@@ -752,11 +750,11 @@ namespace csSuido
                     alrank += string.Format("{0}:{1}\n", DbFunc.reader["cstmid"], DbFunc.reader["name"]);
                 }
                 DbFunc.reader.Close();
-                preRank++;
+                row++;
             }
-            // preRank counts the undefined ranks here. If there are any, the affected customers
+            // row counts the undefined ranks here. If there are any, the affected customers
             // are listed and nothing more is written.
-            if (preRank > 0) {
+            if (row > 0) {
                 MessageBox.Show("以下の水道料金種別が未定義です\n\n転送できません\n" + alrank);
                 return -1;
             }
@@ -793,9 +791,9 @@ namespace csSuido
                     while (!sr.EndOfStream) {
                         uf.WriteLine("common" + "\t " + "{0}", sr.ReadLine());
                     }
-                    for (preRank = 0; preRank < dtbl.Rows.Count; preRank++) {
-                        uf.Write(fmt, dtbl.Rows[preRank]["cstmid"]);
-                        uf.WriteLine("\t " + "{0}", dtbl.Rows[preRank]["comment"]);
+                    for (row = 0; row < dtbl.Rows.Count; row++) {
+                        uf.Write(fmt, dtbl.Rows[row]["cstmid"]);
+                        uf.WriteLine("\t " + "{0}", dtbl.Rows[row]["comment"]);
                     }
                 } catch (Exception iex7) {
                     MessageBox.Show("データの転送に失敗しました\n\n" + iex7.Message);
@@ -831,27 +829,27 @@ namespace csSuido
             this.tmpFile = this.zDrive + this.handyDataDir + "cstmlist.utf";
             try {
                 uf = new StreamWriter(this.tmpFile, false, new System.Text.UTF8Encoding(false));
-                for (preRank = 0; preRank < dtbl.Rows.Count; preRank++) {
+                for (row = 0; row < dtbl.Rows.Count; row++) {
                     // These four fields always go out as "0". They hold the positions the device
                     // reads in the line.
                     string emi = "0";
                     string ebi = "0";
                     string ryugo = "0";
                     string motiProperty = "0";
-                    uf.Write(fmt, dtbl.Rows[preRank]["cstmid"]);
+                    uf.Write(fmt, dtbl.Rows[row]["cstmid"]);
                     uf.WriteLine(",{0},{1},{2},{3},{4},{5},{6},{7},{8},{9},{10},{11}",
-                        dtbl.Rows[preRank]["koza"],
-                        dtbl.Rows[preRank]["rank"],
+                        dtbl.Rows[row]["koza"],
+                        dtbl.Rows[row]["rank"],
                         emi,
-                        dtbl.Rows[preRank]["no_zan"],
+                        dtbl.Rows[row]["no_zan"],
                         ebi,
                         ryugo,
                         motiProperty,
-                        dtbl.Rows[preRank]["each_prn_point"],
-                        dtbl.Rows[preRank]["meterNo"],
-                        dtbl.Rows[preRank]["rank2"],
-                        dtbl.Rows[preRank]["meterNoOnsen"],
-                        dtbl.Rows[preRank]["rankOnsen"]);
+                        dtbl.Rows[row]["each_prn_point"],
+                        dtbl.Rows[row]["meterNo"],
+                        dtbl.Rows[row]["rank2"],
+                        dtbl.Rows[row]["meterNoOnsen"],
+                        dtbl.Rows[row]["rankOnsen"]);
                 }
             } catch (Exception iex8) {
                 MessageBox.Show("データの転送に失敗しました\n\n" + iex8.Message);
@@ -866,11 +864,11 @@ namespace csSuido
             try {
                 this.tmpFile = this.zDrive + this.handyDataDir + "cstmname.utf";
                 uf = new StreamWriter(this.tmpFile, false, new System.Text.UTF8Encoding(false));
-                for (preRank = 0; preRank < dtbl.Rows.Count; preRank++) {
-                    uf.Write(fmt, dtbl.Rows[preRank]["cstmid"]);
+                for (row = 0; row < dtbl.Rows.Count; row++) {
+                    uf.Write(fmt, dtbl.Rows[row]["cstmid"]);
                     // Commas in names become "、" so the comma-separated line keeps its field
                     // count.
-                    uf.WriteLine(",{0}", dtbl.Rows[preRank]["name"].ToString().Replace(',', '、'));
+                    uf.WriteLine(",{0}", dtbl.Rows[row]["name"].ToString().Replace(',', '、'));
                 }
             } catch (Exception iex9) {
                 MessageBox.Show("データの転送に失敗しました\n\n" + iex9.Message);
@@ -885,15 +883,15 @@ namespace csSuido
             try {
                 this.tmpFile = this.zDrive + this.handyDataDir + "num_name.utf";
                 uf = new StreamWriter(this.tmpFile, false, new System.Text.UTF8Encoding(false));
-                for (preRank = 0; preRank < dtbl.Rows.Count; preRank++) {
+                for (row = 0; row < dtbl.Rows.Count; row++) {
                     string furi = "　";
                     // "振" marks customers with a non-zero koza value, and a full-width space marks
                     // the others.
-                    if (dtbl.Rows[preRank]["koza"].ToString() != "0") {
+                    if (dtbl.Rows[row]["koza"].ToString() != "0") {
                         furi = "振";
                     }
-                    uf.Write(fmt, dtbl.Rows[preRank]["cstmid"]);
-                    uf.WriteLine(":{0} {1}", furi, dtbl.Rows[preRank]["name"].ToString().Replace(',', '、'));
+                    uf.Write(fmt, dtbl.Rows[row]["cstmid"]);
+                    uf.WriteLine(":{0} {1}", furi, dtbl.Rows[row]["name"].ToString().Replace(',', '、'));
                 }
             } catch (Exception iex9) {
                 MessageBox.Show("データの転送に失敗しました\n\n" + iex9.Message);
@@ -942,109 +940,109 @@ namespace csSuido
             this.dtbl = new DataTable();
             DbFunc.createAdapter(sqlcmd);
             DbFunc.adpt.Fill(this.dtbl);
-            for (preRank = 0; preRank < dtbl.Rows.Count; preRank++) {
+            for (row = 0; row < dtbl.Rows.Count; row++) {
                 // Each customer's latest record goes into a fixed 55-field comma line. Positions
                 // are part of the format the device reads, so unused slots stay as empty strings
                 // instead of being removed.
                 string[] arr = new string[55];
                 // Characters 0–9 are the "yyyy/MM/dd" date, with dots as separators.
-                arr[0] = dtbl.Rows[preRank]["検針日"].ToString().Substring(0, 10).Replace('/', '.');
-                arr[1] = string.Format("{0:F1}", dtbl.Rows[preRank]["指針"]);
-                arr[2] = dtbl.Rows[preRank]["消費量"].ToString();
+                arr[0] = dtbl.Rows[row]["検針日"].ToString().Substring(0, 10).Replace('/', '.');
+                arr[1] = string.Format("{0:F1}", dtbl.Rows[row]["指針"]);
+                arr[2] = dtbl.Rows[row]["消費量"].ToString();
                 arr[3] = "";
-                arr[4] = dtbl.Rows[preRank]["料金"].ToString();
+                arr[4] = dtbl.Rows[row]["料金"].ToString();
                 arr[5] = "";
                 arr[6] = "";
                 arr[7] = "";
                 arr[8] = "";
                 arr[9] = "";
                 arr[10] = "";
-                arr[11] = string.Format("{0:F1}", dtbl.Rows[preRank]["切指針"]);
+                arr[11] = string.Format("{0:F1}", dtbl.Rows[row]["切指針"]);
                 arr[12] = "";
-                arr[13] = dtbl.Rows[preRank]["前月残"].ToString();
-                arr[14] = dtbl.Rows[preRank]["前検針日"].ToString();
-                arr[15] = dtbl.Rows[preRank]["期間"].ToString();
-                arr[16] = string.Format("{0:F1}", dtbl.Rows[preRank]["前指針"]);
-                if (dtbl.Rows[preRank]["集金日"].ToString() != "") {
+                arr[13] = dtbl.Rows[row]["前月残"].ToString();
+                arr[14] = dtbl.Rows[row]["前検針日"].ToString();
+                arr[15] = dtbl.Rows[row]["期間"].ToString();
+                arr[16] = string.Format("{0:F1}", dtbl.Rows[row]["前指針"]);
+                if (dtbl.Rows[row]["集金日"].ToString() != "") {
                     // Characters 5–9 give "MM/dd". Empty values stay empty instead of failing in
                     // Substring.
-                    arr[17] = dtbl.Rows[preRank]["集金日"].ToString().Substring(5, 5);
+                    arr[17] = dtbl.Rows[row]["集金日"].ToString().Substring(5, 5);
                 } else {
                     arr[17] = "";
                 }
-                arr[18] = dtbl.Rows[preRank]["集金額"].ToString();
-                if (dtbl.Rows[preRank]["振替日"].ToString() != "") {
-                    arr[19] = dtbl.Rows[preRank]["振替日"].ToString().Substring(5, 5);
+                arr[18] = dtbl.Rows[row]["集金額"].ToString();
+                if (dtbl.Rows[row]["振替日"].ToString() != "") {
+                    arr[19] = dtbl.Rows[row]["振替日"].ToString().Substring(5, 5);
                 } else {
                     arr[19] = "";
                 }
-                arr[20] = dtbl.Rows[preRank]["振替額"].ToString();
-                arr[21] = dtbl.Rows[preRank]["差引残"].ToString();
+                arr[20] = dtbl.Rows[row]["振替額"].ToString();
+                arr[21] = dtbl.Rows[row]["差引残"].ToString();
                 // The issued and read flags are sent only in collection mode.
                 if (modelocal == "kensin") {
                     arr[22] = "";
                     arr[23] = "";
                     arr[24] = "";
                 } else {
-                    arr[22] = dtbl.Rows[preRank]["請求発行済"].ToString();
-                    arr[23] = dtbl.Rows[preRank]["領収発行済"].ToString();
-                    arr[24] = dtbl.Rows[preRank]["検針済"].ToString();
+                    arr[22] = dtbl.Rows[row]["請求発行済"].ToString();
+                    arr[23] = dtbl.Rows[row]["領収発行済"].ToString();
+                    arr[24] = dtbl.Rows[row]["検針済"].ToString();
                 }
                 arr[25] = "0";
-                if (dtbl.Rows[preRank]["交換日"].ToString() != "") {
-                    arr[26] = dtbl.Rows[preRank]["交換日"].ToString().Substring(0, 10);
+                if (dtbl.Rows[row]["交換日"].ToString() != "") {
+                    arr[26] = dtbl.Rows[row]["交換日"].ToString().Substring(0, 10);
                 } else {
                     arr[26] = "";
                 }
-                if (dtbl.Rows[preRank]["前検針日4chng"].ToString() != "") {
-                    arr[27] = dtbl.Rows[preRank]["前検針日4chng"].ToString().Substring(0, 10);
+                if (dtbl.Rows[row]["前検針日4chng"].ToString() != "") {
+                    arr[27] = dtbl.Rows[row]["前検針日4chng"].ToString().Substring(0, 10);
                 } else {
                     arr[27] = "";
                 }
-                arr[28] = string.Format("{0:F1}", dtbl.Rows[preRank]["旧前指針"]);
-                arr[29] = string.Format("{0:F1}", dtbl.Rows[preRank]["旧指針"]);
-                arr[30] = string.Format("{0:F1}", dtbl.Rows[preRank]["新指針"]);
-                arr[31] = string.Format("{0:F1}", dtbl.Rows[preRank]["旧消費量"]);
-                arr[32] = dtbl.Rows[preRank]["chng"].ToString();
-                arr[33] = dtbl.Rows[preRank]["振替済日"].ToString();
-                arr[34] = dtbl.Rows[preRank]["振替済額"].ToString();
+                arr[28] = string.Format("{0:F1}", dtbl.Rows[row]["旧前指針"]);
+                arr[29] = string.Format("{0:F1}", dtbl.Rows[row]["旧指針"]);
+                arr[30] = string.Format("{0:F1}", dtbl.Rows[row]["新指針"]);
+                arr[31] = string.Format("{0:F1}", dtbl.Rows[row]["旧消費量"]);
+                arr[32] = dtbl.Rows[row]["chng"].ToString();
+                arr[33] = dtbl.Rows[row]["振替済日"].ToString();
+                arr[34] = dtbl.Rows[row]["振替済額"].ToString();
                 arr[35] = "";
-                arr[36] = dtbl.Rows[preRank]["oth1"].ToString();
-                arr[37] = dtbl.Rows[preRank]["oth2"].ToString();
-                arr[38] = dtbl.Rows[preRank]["oth3"].ToString();
-                arr[39] = dtbl.Rows[preRank]["oth4"].ToString();
-                arr[40] = dtbl.Rows[preRank]["point"].ToString();
-                arr[41] = dtbl.Rows[preRank]["addPt"].ToString();//ポイント予約情報
-                arr[42] = dtbl.Rows[preRank]["point"].ToString();
-                arr[43] = dtbl.Rows[preRank]["gesui"].ToString();
-                arr[44] = string.Format("{0:F1}", dtbl.Rows[preRank]["指針温泉"]);
-                arr[45] = dtbl.Rows[preRank]["消費量温泉"].ToString();
-                arr[46] = dtbl.Rows[preRank]["料金温泉"].ToString();
-                arr[47] = string.Format("{0:F1}", dtbl.Rows[preRank]["前指針温泉"]);
-                if (dtbl.Rows[preRank]["交換日温泉"].ToString() != "") {
-                    arr[48] = dtbl.Rows[preRank]["交換日温泉"].ToString().Substring(0, 10);
+                arr[36] = dtbl.Rows[row]["oth1"].ToString();
+                arr[37] = dtbl.Rows[row]["oth2"].ToString();
+                arr[38] = dtbl.Rows[row]["oth3"].ToString();
+                arr[39] = dtbl.Rows[row]["oth4"].ToString();
+                arr[40] = dtbl.Rows[row]["point"].ToString();
+                arr[41] = dtbl.Rows[row]["addPt"].ToString();//ポイント予約情報
+                arr[42] = dtbl.Rows[row]["point"].ToString();
+                arr[43] = dtbl.Rows[row]["gesui"].ToString();
+                arr[44] = string.Format("{0:F1}", dtbl.Rows[row]["指針温泉"]);
+                arr[45] = dtbl.Rows[row]["消費量温泉"].ToString();
+                arr[46] = dtbl.Rows[row]["料金温泉"].ToString();
+                arr[47] = string.Format("{0:F1}", dtbl.Rows[row]["前指針温泉"]);
+                if (dtbl.Rows[row]["交換日温泉"].ToString() != "") {
+                    arr[48] = dtbl.Rows[row]["交換日温泉"].ToString().Substring(0, 10);
                 } else {
                     arr[48] = "";
                 }
-                if (dtbl.Rows[preRank]["前検針日4chng温泉"].ToString() != "") {
-                    arr[49] = dtbl.Rows[preRank]["前検針日4chng温泉"].ToString().Substring(0, 10);
+                if (dtbl.Rows[row]["前検針日4chng温泉"].ToString() != "") {
+                    arr[49] = dtbl.Rows[row]["前検針日4chng温泉"].ToString().Substring(0, 10);
                 } else {
                     arr[49] = "";
                 }
-                arr[50] = string.Format("{0:F1}", dtbl.Rows[preRank]["旧前指針温泉"]);
-                arr[51] = string.Format("{0:F1}", dtbl.Rows[preRank]["旧指針温泉"]);
-                arr[52] = string.Format("{0:F1}", dtbl.Rows[preRank]["新指針温泉"]);
-                arr[53] = string.Format("{0:F1}", dtbl.Rows[preRank]["旧消費量温泉"]);
+                arr[50] = string.Format("{0:F1}", dtbl.Rows[row]["旧前指針温泉"]);
+                arr[51] = string.Format("{0:F1}", dtbl.Rows[row]["旧指針温泉"]);
+                arr[52] = string.Format("{0:F1}", dtbl.Rows[row]["新指針温泉"]);
+                arr[53] = string.Format("{0:F1}", dtbl.Rows[row]["旧消費量温泉"]);
                 // Field 54 is passed through only when it holds the exact text "chngOnsen". Any
                 // other value becomes "0".
-                if (dtbl.Rows[preRank]["chngOnsen"].ToString() == "chngOnsen") {
-                    arr[54] = dtbl.Rows[preRank]["chngOnsen"].ToString();
+                if (dtbl.Rows[row]["chngOnsen"].ToString() == "chngOnsen") {
+                    arr[54] = dtbl.Rows[row]["chngOnsen"].ToString();
                 } else {
                     arr[54] = "0";
                 }
                 // Each record goes into its own file named by the formatted customer id. Unlike
                 // the .utf files, it is written in the system default encoding.
-                string tmpFileName = string.Format(fmt, dtbl.Rows[preRank]["cstmid"]);
+                string tmpFileName = string.Format(fmt, dtbl.Rows[row]["cstmid"]);
                 uf = null;
                 try {
                     uf = new StreamWriter(this.zDrive + this.handyDataDir + tmpFileName, false, System.Text.Encoding.Default);
