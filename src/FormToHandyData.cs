@@ -742,7 +742,6 @@ namespace csSuido
                 DbFunc.reader.Close();
             }
             string alrank = "";
-            row = 0;
             foreach(string s in al) {
                 DbFunc.cmd.CommandText = "select cstmid,name from cstminfo where cstmid>0 and  " + cstmrange + " and  rank=" + s + " order by kensinjun, cstmid ";
                 DbFunc.reader = DbFunc.cmd.ExecuteReader();
@@ -750,11 +749,10 @@ namespace csSuido
                     alrank += string.Format("{0}:{1}\n", DbFunc.reader["cstmid"], DbFunc.reader["name"]);
                 }
                 DbFunc.reader.Close();
-                row++;
             }
-            // row counts the undefined ranks here. If there are any, the affected customers
-            // are listed and nothing more is written.
-            if (row > 0) {
+            // If any rank is undefined, the affected customers are listed and nothing more is
+            // written.
+            if (al.Count > 0) {
                 MessageBox.Show("以下の水道料金種別が未定義です\n\n転送できません\n" + alrank);
                 return -1;
             }
