@@ -295,13 +295,7 @@ namespace csSuido.Tests
                 Scalar(app, "WITH RECURSIVE n(i) AS (SELECT 1 UNION ALL SELECT i+1 FROM n WHERE i<37) "
                     + "INSERT INTO data (cstmid,検針日,料金,gesui,lastflag) SELECT 1, date('2023-01-01','+'||i||' month')||' 00:00:00', NULL, NULL, 0 FROM n");
                 int pages = -1;
-                app.When<SelectPrintPreviewDialog>(d =>
-                {
-                    Application.DoEvents();
-                    pages = TestApp.Get<PreviewPageInfo[]>(d.PrintPreviewControl, "page_infos").Length;
-                    d.Close();
-                });
-                Drive<FormCstmPrint>(app, f => { TestApp.Get<ComboBox>(f, "comboBox1").SelectedItem = "0001:佐藤 一郎"; TestApp.Click(f, "button1_Click"); });
+                Drive<FormCstmPrint>(app, f => { TestApp.Get<ComboBox>(f, "comboBox1").SelectedItem = "0001:佐藤 一郎"; pages = app.PreviewPages(f, "button1_Click"); });
                 Open(app, main, "btnCstmPrint_Click");
                 Assert.Equal(1, pages);
             }

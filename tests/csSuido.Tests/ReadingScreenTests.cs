@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Drawing.Printing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -74,19 +73,6 @@ namespace csSuido.Tests
             foreach (var b in new[] { "tBxKihonRyokinOnsen", "tBxTyokaOnsen", "tBxLeaseOnsen", "tBxKyoeki", "tBxHaisui" }) Type(f, b, null);
         }
 
-        static int PreviewPages(TestApp app, Form f)
-        {
-            int pages = -1;
-            app.When<SelectPrintPreviewDialog>(d =>
-            {
-                Application.DoEvents();
-                pages = TestApp.Get<PreviewPageInfo[]>(d.PrintPreviewControl, "page_infos").Length;
-                d.Close();
-            });
-            TestApp.Click(f, "btnPrint_Click");
-            return pages;
-        }
-
         [Fact]
         public void ReadingSavedGivesNewLatestRowWithChargesAndBalance()
         {
@@ -103,7 +89,7 @@ namespace csSuido.Tests
                     for (int i = 0; i < 17; i++) preview[i] = "" + grid.Rows[grid.Rows.Count - 1].Cells[i].Value;
                     Type(f, "tBxKakunin", "1");
                     row = Latest(2);
-                    pages = PreviewPages(app, f);
+                    pages = app.PreviewPages(f, "btnPrint_Click");
                 });
                 Open(app, main, "btnKensin_Click");
                 // 16 m3: 1650 + 6 x 150 x 1.10 = 990 + 110; 温泉 12 m3: 3300 + 7 x 400 x 1.10 = 3080 + 220; 共益費 300.
@@ -175,7 +161,7 @@ namespace csSuido.Tests
                     Sql("WITH RECURSIVE n(i) AS (SELECT 1 UNION ALL SELECT i+1 FROM n WHERE i<27) "
                         + "INSERT INTO data (cstmid,検針日,lastflag) SELECT 1, date('2024-01-01','+'||i||' month')||' 00:00:00', 0 FROM n");
                     Read(f, "0001");
-                    pages = PreviewPages(app, f);
+                    pages = app.PreviewPages(f, "btnPrint_Click");
                 });
                 Open(app, main, "btnKensin_Click");
                 Assert.Equal(1, pages);

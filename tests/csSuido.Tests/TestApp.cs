@@ -98,6 +98,20 @@ namespace csSuido.Tests
             handlers.Add(new KeyValuePair<Type, Action<Form>>(typeof(T), f => a((T)f)));
         }
 
+        /// <summary>Clicks the handler on f and returns the pages the print preview it opens shows.</summary>
+        public int PreviewPages(Form f, string handler)
+        {
+            int pages = -1;
+            When<SelectPrintPreviewDialog>(d =>
+            {
+                Application.DoEvents();
+                pages = Get<System.Drawing.Printing.PreviewPageInfo[]>(d.PrintPreviewControl, "page_infos").Length;
+                d.Close();
+            });
+            Click(f, handler);
+            return pages;
+        }
+
         void OnThreadException(object sender, ThreadExceptionEventArgs e)
         {
             handlerError = handlerError ?? e.Exception;
